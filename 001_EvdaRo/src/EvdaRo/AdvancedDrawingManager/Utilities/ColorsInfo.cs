@@ -1,0 +1,108 @@
+using System.Windows.Forms;
+using System.Drawing;
+using System.Xml;
+
+
+namespace EvdaRo.AdvancedDrawingManager.Utilities
+{
+    /// <summary>
+    /// Colour for one grid cell, keyed by drawing type, mark and field name. GetXMLPart writes the
+    /// attributes that the XmlNode constructor reads back.
+    /// </summary>
+    public class ColorsInfo
+    {
+        static ColorConverter _CC = new ColorConverter();
+
+        private string _Mark = "";
+        private string _FieldName = "";
+        private string _DrawingType = "";
+        private Color _CellColor = Color.White;
+
+        public ColorsInfo(string drawingtype, string mark, string fieldname, Color cellcolor)
+        {
+            _Mark = mark;
+            _FieldName = fieldname;
+            _DrawingType  = drawingtype;
+            _CellColor = cellcolor;
+        }
+
+        /// <summary>
+        /// All four attributes are required, and a missing one throws NullReferenceException. An
+        /// unknown colour name gives an unknown Color rather than an exception.
+        /// </summary>
+        public ColorsInfo(XmlNode node)
+        {
+            _Mark = node.Attributes["Mark"].Value.ToString();
+            _FieldName = node.Attributes["FieldName"].Value.ToString();
+            _DrawingType = node.Attributes["DrawingType"].Value.ToString();
+            _CellColor = Color.FromName(node.Attributes["CellColor"].Value.ToString());
+        }
+
+        public ColorsInfo(string drawingtype, string mark, string fieldname)
+	:this(drawingtype, mark, fieldname, Color.White)
+        {
+        }
+
+
+
+        public string Mark
+        {
+            get
+            {
+                return _Mark;
+            }
+        }
+
+        public string FieldName
+        {
+            get { return _FieldName;}
+
+        }
+
+        public string DrawingType 
+        {
+            get
+            {
+                return _DrawingType;
+            }   
+        }
+
+        public Color CellColor
+        {
+            get
+            {
+                return _CellColor;
+            }
+            set { _CellColor = value; }
+        }
+
+        
+
+        /// <summary>
+        /// Lookup key, for example ("A", "B1", "Mark") gives "A=B1=Mark". Parts that contain '='
+        /// can make two different keys look the same.
+        /// </summary>
+        public static string GetColorInfoStr(string drawingtype, string mark, string fieldname)
+        {
+            return string.Format("{0}={1}={2}", drawingtype, mark, fieldname);
+        }
+
+        public override string ToString()
+	{
+            return GetColorInfoStr(_DrawingType, _Mark, _FieldName);
+	}
+
+
+        /// <summary>
+        /// Values are written without XML escaping, so they must not contain quotes, '&lt;' or
+        /// '&amp;'.
+        /// </summary>
+        public string GetXMLPart()
+        {
+            return string.Format("<ColorsInfo DrawingType=\"{0}\" Mark=\"{1}\" FieldName=\"{2}\" CellColor=\"{3}\"/>", 
+                                DrawingType, Mark, FieldName, CellColor.Name);
+        }
+
+    }
+
+}

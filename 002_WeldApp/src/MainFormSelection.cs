@@ -1,0 +1,424 @@
+using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Drawing.Text;
+using System.Windows.Forms;
+using x_AutoWelding;
+using EvdaRo.DrawWeldPlugins;
+using EvdaRo.RenumDrawings;
+using WeldApp.Controls;
+using System.Diagnostics;
+using EvdaRo.Move_Drawing_Views_Undo;
+using EvdaRo.DrawWeldSection;
+using EvdaRo.DrawWeldPlugins.Utilities;
+
+
+namespace WeldApp
+{
+	public partial class MainForm
+	{
+		
+		/// <summary>
+		/// Gives every x_Button in gbWelds a border of 1, then the sender a border of 2, so only
+		/// the last-used weld button is highlighted.
+		/// </summary>
+		private void SelectionManager(object sender)
+		{
+			foreach (Control temp in gbWelds.Controls)
+			{
+				x_Button Button = temp as x_Button;
+				if (Button != null) Button.FlatAppearance.BorderSize = 1;
+			}
+			
+			x_Button EventOb = sender as x_Button;
+			if (EventOb != null) EventOb.FlatAppearance.BorderSize = 2;
+		}
+		
+		private void WeldRun(object sender, EventArgs e)
+		{
+			SelectionManager(sender);
+			// The button's Tag holds the WeldAction number. A null or non-numeric Tag makes the
+			// conversion throw.
+			WeldRun(Convert.ToInt32((sender as Button).Tag));
+		}
+
+
+		private void bReturn_Click(object sender, EventArgs e)
+		{
+			ReturnLine();
+		}
+		
+		/// <summary>
+		/// Saving happens on close. Invalid numeric fields then show their errors, and nothing is
+		/// stored.
+		/// </summary>
+		private void MainForm_FormClosed(object sender, FormClosedEventArgs e)
+		{
+			SaveProperties();
+			RenumDrawingComponent.IsLoaded = false;
+		}
+		
+		private void cbUseDrawingScale_CheckedChanged(object sender, EventArgs e)
+		{
+			UpdateEnable();
+		}
+		
+		/// <summary>
+		/// запустить запускатор с выбранным действием
+		/// </summary>
+		/// <param name="action">действие</param>
+		protected void WeldRun(int action)
+		{
+			// GetWeldProperties may return null after showing its errors, and that null is passed
+			// on as it is.
+			Global.Runner.Run((WeldAction)action, GetWeldProperties());
+		}
+		
+		// регистрация горячих клавиш
+		public void RegisterHotKey()
+		{
+			// 0x0001 is the Win32 Alt modifier.
+			const uint MOD_NUM = 0x0001; // клавиша ALT
+			const int VK_A = 0x41, VK_B = 0x42, VK_C = 0x43, VK_D = 0x44, VK_E = 0x45, VK_F = 0x46,
+			VK_G = 0x47, VK_H = 0x48, VK_I = 0x49, VK_J = 0x4A, VK_K = 0x4B, VK_L = 0x4C,
+			VK_M = 0x4D, VK_N = 0x4E, VK_O = 0x4F, VK_P = 0x50, VK_Q = 0x51, VK_R = 0x52,
+			VK_S = 0x53, VK_T = 0x54, VK_U = 0x55, VK_V = 0x56, VK_W = 0x57, VK_X = 0x58, 
+			VK_Y = 0x59, VK_Z = 0x5A, VK_1 = 0x31, VK_2 = 0x32, VK_3 = 0x33, VK_4 = 0x34,
+			VK_5 = 0x35;
+			
+			// Ids 0 to 9 map straight to WeldAction values in WndProc. Alt+W uses id 0 rather than
+			// 10 so that it falls under the "< 10" branch. Ids 11 to 16 have their own handlers.
+			RegisterHotKey(this.Handle, 1, MOD_NUM, VK_A);
+			RegisterHotKey(this.Handle, 2, MOD_NUM, VK_Q);
+			RegisterHotKey(this.Handle, 3, MOD_NUM, VK_D);
+			RegisterHotKey(this.Handle, 4, MOD_NUM, VK_F);
+			RegisterHotKey(this.Handle, 5, MOD_NUM, VK_G);
+			RegisterHotKey(this.Handle, 6, MOD_NUM, VK_H);
+			RegisterHotKey(this.Handle, 7, MOD_NUM, VK_J);
+			RegisterHotKey(this.Handle, 8, MOD_NUM, VK_K);
+			RegisterHotKey(this.Handle, 9, MOD_NUM, VK_E);
+			RegisterHotKey(this.Handle, 0, MOD_NUM, VK_W);
+			RegisterHotKey(this.Handle, 11, MOD_NUM, VK_S); // Return
+			RegisterHotKey(this.Handle, 12, MOD_NUM, VK_1); // Разрез дата
+			RegisterHotKey(this.Handle, 13, MOD_NUM, VK_2); // Разрез монтаж
+			RegisterHotKey(this.Handle, 14, MOD_NUM, VK_3); // Разрез заводской
+			RegisterHotKey(this.Handle, 15, MOD_NUM, VK_4); // Разрез заводской невидимый
+			RegisterHotKey(this.Handle, 16, MOD_NUM, VK_5); // Разрез монтажный невидимый
+		}
+		
+		// обработка нажатия горячих клавиш системой
+		protected override void WndProc(ref Message m)
+		{
+			if (m.Msg == MSG.WM_HOTKEY)
+			{
+				// Every id below 10 is treated as a weld action. Ids 10 and above only reach the
+				// explicit checks below.
+				if ((int)m.WParam < 10) WeldRun((int)m.WParam);
+				if ((int)m.WParam == 11) ReturnLine(); // Return
+				if ((int)m.WParam == 12) new DrawWeldSection().Run(DrawWeldSectionType.Data, GetWeldProperties()); // Разрез дата
+				if ((int)m.WParam == 13) new DrawWeldSection().Run(DrawWeldSectionType.Site, GetWeldProperties()); // Разрез монтаж
+				if ((int)m.WParam == 14) new DrawWeldSection().Run(DrawWeldSectionType.Shop, GetWeldProperties()); // Разрез завод
+				if ((int)m.WParam == 15) new DrawWeldSection().Run(DrawWeldSectionType.ShopTouch, GetWeldProperties()); // Разрез завод цев
+				if ((int)m.WParam == 16) new DrawWeldSection().Run(DrawWeldSectionType.SiteTouch, GetWeldProperties()); // Разрез монт цев
+			}
+			// The base call runs for every message, including handled hotkeys.
+			base.WndProc(ref m);
+		}
+		
+		private void InsertText(object sender, EventArgs e)
+		{
+			// A plain reference comparison: any sender other than bInsertTextType2 yields false.
+			InsertText(sender as Button == bInsertTextType2);
+		}
+
+		private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		{
+			Process.Start("www.weldservice.example/uslugi");
+		}
+
+		private void linkLabel2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		{
+			Process.Start("www.weldservice.example/forum");
+		}
+
+		private void bDelete_Click(object sender, EventArgs e)
+		{
+			DeleteLine();
+		}
+
+		private void linkLabel3_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		{
+			Process.Start("www.weldservice.example/izgotovlenie-metalloconstrukciy");
+		}
+
+		private void trackBar1_Scroll(object sender, EventArgs e)
+		{
+			// The track bar value is scaled by 0.1, so a value of 10 gives full opacity and 0
+			// gives a fully transparent form.
+			this.Opacity = trackBar1.Value * 0.1;
+		}
+		
+		private void bLineBreakType1_MouseHover(object sender, EventArgs e)
+		{
+			toolTip1.SetToolTip(bLineBreakType1, "Линия разрыва.\nУказать точку начала и конца.\nAlt+E");
+		}
+		
+		private void trackBar1_MouseHover(object sender, EventArgs e)
+		{
+			toolTip1.SetToolTip(trackBar1, "Прозрачность приложения.");
+		}
+		
+		private void tbScale_MouseHover(object sender, EventArgs e)
+		{
+			toolTip1.SetToolTip(tbScale, "Размер символа разрыва.");
+		}
+		
+		private void cbUseDrawingScale_MouseHover(object sender, EventArgs e)
+		{
+			toolTip1.SetToolTip(cbUseDrawingScale, 
+			                    "Подобрать размер символа шва рассчитывая из масштаба вида." + 
+			                    "\nПри включении этой опции указание размера засечки в ручном режиме отключается." +
+			                    "\nНе действует на линии разрыва, только швы.");
+		}
+		
+		private void tbPropWeldHeight_MouseHover(object sender, EventArgs e)
+		{
+			toolTip1.SetToolTip(tbPropWeldHeight, "Размер символа шва." +
+			                    "\nРекомендуем использовать автоподбор размера включив опцию" +
+			                    "\nИспользовать параметры чертежа");
+		}
+		
+		private void tbPropWeldStep_MouseHover(object sender, EventArgs e)
+		{
+			toolTip1.SetToolTip(tbPropWeldStep, "Размер шага шва." +
+			                    "\nРекомендуем использовать автоподбор шага включив опцию" +
+			                    "\nИспользовать параметры чертежа");
+		}
+		
+		private void rbWeldByPoint_MouseHover(object sender, EventArgs e)
+		{
+			toolTip1.SetToolTip(rbWeldByPoint, 
+			                    "Укажите последовательно 4 точки на кривой" + 
+			                    "\n 1) Начало шва" +
+			                    "\n 2) Произвольную точку между началом и концом шва" + 
+			                    "\n 3) Конец шва" + 
+			                    "\n 4) Направление шва");	
+		}
+		
+		private void rbWeldByLine_MouseHover(object sender, EventArgs e)
+		{
+			toolTip1.SetToolTip(rbWeldByLine, 
+			                    "Укажите последовательно 3 точки на кривой" + 
+			                    "\n 1) Начало шва" +
+			                    "\n 2) Конец шва" + 
+			                    "\n 3) Направление шва" + 
+			                    "\n(произвольная точка справа или слева от линии шва)");			
+		}
+		
+		private void rbWeldByCircle_MouseHover(object sender, EventArgs e)
+		{
+			toolTip1.SetToolTip(rbWeldByCircle, 
+			                    "Укажите последовательно 4 точки на кривой" +
+			                    "\n 1) Центр окружности" +
+			                    "\n 2) Начало шва" +
+			                    "\n 3) Конец шва" +
+			                    "\n 4) Направление шва" + 
+			                    "\n (произвольная точка справа или слева от линии шва)");
+		}
+		
+		private void bInsertTextType1_MouseHover(object sender, EventArgs e)
+		{
+			toolTip1.SetToolTip(bInsertTextType1, "Вынести текстовую метку катета шва.");				
+		}
+		
+		private void bInsertTextType2_MouseHover(object sender, EventArgs e)
+		{
+			toolTip1.SetToolTip(bInsertTextType2, "Вынести текстовую метку катета шва." + 
+			                    "\nОдинаковые швы для этой детали.");				
+		}
+		
+		/// <summary>
+		/// This is wired to Enter, not MouseHover, so the tooltip is only attached once focus
+		/// enters the group.
+		/// </summary>
+		private void groupBox1_Enter(object sender, EventArgs e)
+		{
+			toolTip1.SetToolTip(groupBox1, "Выбор текстовой метки для обозначения шва.");				
+		}
+		
+		private void bT1V1_MouseHover(object sender, EventArgs e)
+		{
+			toolTip1.SetToolTip(bT1V1, "Заводской шов.\nAlt+A");
+		}
+		
+		private void bT2V1_MouseHover(object sender, EventArgs e)
+		{
+			toolTip1.SetToolTip(bT2V1, "Монтажный шов.\nAlt+G");
+		}
+		
+		private void bT1V3_MouseHover(object sender, EventArgs e)
+		{
+			toolTip1.SetToolTip(bT1V3, "Заводской шов невидимый.\nAlt+D");
+		}
+		
+		private void bT2V3_MouseHover(object sender, EventArgs e)
+		{
+			toolTip1.SetToolTip(bT2V3, "Монтажный шов невидимый.\nAlt+J");
+		}
+		
+		private void bT1V2_MouseHover(object sender, EventArgs e)
+		{
+			toolTip1.SetToolTip(bT1V2, "Заводской шов стыковой.\nAlt+Q");
+		}
+		
+		private void bT2V2_MouseHover(object sender, EventArgs e)
+		{
+			toolTip1.SetToolTip(bT2V2, "Монтажный шов стыковой.\nAlt+H");
+		}
+		
+		private void bT1V4_MouseHover(object sender, EventArgs e)
+		{
+			toolTip1.SetToolTip(bT1V4, "Заводской шов стыковой, невидимый.\nAlt+F");
+		}
+		
+		private void bT2V4_MouseHover(object sender, EventArgs e)
+		{
+			// This button's tooltip has no Alt shortcut.
+			toolTip1.SetToolTip(bT2V4, "Монтажный шов стыковой, невидимый.");
+		}
+		
+		private void bLineBreakType2_MouseHover(object sender, EventArgs e)
+		{
+			toolTip1.SetToolTip(bLineBreakType2, "Линия разрыва.\nУказать точку начала и конца.");
+		}
+
+		private void linkLabel4_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		{
+			Process.Start("http://weldservice.example/education-centr/ts/group");
+		}
+
+		private void linkLabel5_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		{
+			Process.Start("www.weldservice.example/uslugi/km");
+		}
+		
+		private void linkLabel7_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		{
+			Process.Start("www.weldservice.example/uslugi/razrabotka-kg");
+		}
+
+		private void linkLabel8_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		{
+			Process.Start("www.weldservice.example/uslugi/razrabotka-quabezo");
+		}
+
+		private void linkLabel9_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		{
+			Process.Start("www.weldservice.example/uslugi/razrabotka-ppr");
+		}
+
+		private void linkLabel10_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+		{
+			Process.Start("www.weldservice.example/uslugi/generalnoe-proectirovanie");
+		}
+		
+		/// <summary>
+		/// Sets up the renumbering panel only when its tab is open and it isn't loaded yet.
+		/// FormClosed resets IsLoaded so that setup runs again next time. The method always returns
+		/// true.
+		/// </summary>
+		public bool SetupRDC()
+		{
+			if (pcMain.SelectedTab == tpRenumDrawing && !RenumDrawingComponent.IsLoaded)
+			{
+				_RDP.Setup(RDS);
+			}
+			return true;
+		}
+		
+		public Boolean IsTableFormReady = false;
+
+		private void pcMain_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			// Tab 0 is tall only while bWeldParams is checked, and tab 3 uses a larger fixed size.
+			// Tabs with other indices keep the current size.
+			if (pcMain.SelectedIndex == 0)
+			{
+				if (bWeldParams.Checked) this.ClientSize = new System.Drawing.Size(495, 800);
+				else this.ClientSize = new System.Drawing.Size(495, 255);
+			}
+			if (pcMain.SelectedIndex == 1)
+			{
+				this.ClientSize = new System.Drawing.Size(495, 255);
+			}
+			if (pcMain.SelectedIndex == 2)
+			{
+				this.ClientSize = new System.Drawing.Size(495, 255);
+			}
+			if (pcMain.SelectedIndex == 3)
+			{
+				this.ClientSize = new System.Drawing.Size(758, 735);
+			}
+			// Every setup call checks for its own tab, so it is harmless to call all three on each
+			// tab change.
+			SetupRDC();
+			SetupTableControls();
+			SetupTextOutControls();
+		}
+		
+		public void SetupTableControls()
+		{
+			if (pcMain.SelectedTab == tpTables)
+			{
+				// Drawing stays disabled until a table has been created. The preview is shown only
+				// when the table has non-empty HTML.
+				bDrawTableInDrawing.Enabled = _Table != null;
+				bDrawiInDrawingBy2Point.Enabled = _Table != null;
+				gbTabeView.Visible = _Table != null && _Table.Html != "";
+                
+				// Fonts are listed only once, on the first visit to the tab. The font matching
+				// DefFontName, ignoring case, is preselected. If it isn't installed, nothing is
+				// selected.
+				if (cbFonts.Items.Count == 0)
+				{
+					System.Drawing.Text.InstalledFontCollection ifc = new System.Drawing.Text.InstalledFontCollection();
+					int def = -1;
+					int c = 0;
+					foreach (var item in ifc.Families)
+					{
+						cbFonts.Items.Add(item.Name);
+						if (item.Name.ToLower() == DefFontName.ToLower()) def = c;
+						c++;
+					}
+					if (def >= 0) cbFonts.SelectedItem = cbFonts.Items[def];
+					cbFontStyle.SelectedItem = cbFontStyle.Items[0];
+					cbColors.SelectedIndex = 1;
+				}
+			}
+		}
+
+		private void bLoadFromClipboard_Click(object sender, EventArgs e)
+		{
+			// A new table replaces the old one even if the clipboard load fails. The draw buttons
+			// then stay enabled while the preview remains hidden.
+			_Table = new TSDTable.TSDTable(1);
+			if (_Table.LoadFromClipboard()) wbTables.DocumentText = _Table.Html;
+			SetupTableControls();
+		}
+		
+		private void bDrawTableInDrawing_Click(object sender, EventArgs e)
+		{
+			if (_Table != null)
+			{
+				if (cbFonts.SelectedItem != null) TSDTable.Cell.FontName = cbFonts.SelectedItem.ToString();
+				// Any index above 0 is used as a style code. An index of -1, meaning nothing
+				// selected, is treated as 0.
+				if (cbFontStyle.SelectedIndex > 0) TSDTable.Cell.FontStyle = cbFontStyle.SelectedIndex;
+				else TSDTable.Cell.FontStyle = 0;
+				TSDTable.Cell.Color = cbColors.SelectedIndex;
+				_Table.DrawInDrawing();
+			}
+			SetupTableControls();
+		}
+	}
+}
