@@ -5,7 +5,7 @@ using System.Collections;
 using Tekla.Structures.Model;
 using Tekla.Structures.Model.UI;
 using Tekla.Structures.Geometry3d;
-using x_Algorithm;
+using x_AutoWelding;
 using System.Windows.Forms;
 using EvdaRo.DrawWeldPlugins.Utilities;
 

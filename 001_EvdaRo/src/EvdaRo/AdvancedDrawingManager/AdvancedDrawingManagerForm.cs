@@ -96,5 +96,4 @@ namespace EvdaRo.AdvancedDrawingManager
         }
     }
 
-    public delegate void ApplyInfoDelegate();
 }
