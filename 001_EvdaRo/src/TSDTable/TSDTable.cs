@@ -46,7 +46,7 @@ namespace TSDTable
         {
             _Rows = new List<Row>();
             _Html = "";
-            if (!System.Windows.Clipboard.ContainsData("HTML Format"))
+            if (!System.Windows.Forms.Clipboard.ContainsData("HTML Format"))
             {
                 MessageBox.Show("Буфер омена не содержит данных в формате HTML", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
@@ -54,7 +54,7 @@ namespace TSDTable
 
             // The clipboard HTML Format includes a header before the markup; only the first html,
             // body and table nodes are read, and a missing one makes First throw.
-            _Html = System.Windows.Clipboard.GetData("HTML Format").ToString();
+            _Html = System.Windows.Forms.Clipboard.GetData("HTML Format").ToString();
             var doc = new HtmlAgilityPack.HtmlDocument();
             doc.LoadHtml(_Html);
             var html = doc.DocumentNode.ChildNodes.Where(x => x.Name.ToLower() == "html").First();

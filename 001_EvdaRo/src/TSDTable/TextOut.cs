@@ -108,7 +108,7 @@ namespace TSDTable
         {
             if (fromclipboard)
             {
-                _SourceText = System.Windows.Clipboard.GetText();
+                _SourceText = System.Windows.Forms.Clipboard.GetText();
                 // An empty clipboard returns an empty string, which is reported to the user
                 // instead of drawing nothing.
                 if (_SourceText != "")

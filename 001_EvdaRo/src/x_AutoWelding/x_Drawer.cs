@@ -45,8 +45,8 @@ namespace x_AutoWelding
             DrawingObjectEnumerator  viewEnum     = null; 
             if(activedrawing is AssemblyDrawing)
             {
-                Assembly assembly = _model.SelectModelObject(((AssemblyDrawing)activedrawing).AssemblyIdentifier) as Assembly;
-                assemblyList.Add(assembly);
+                Assembly drawingAssembly = _model.SelectModelObject(((AssemblyDrawing)activedrawing).AssemblyIdentifier) as Assembly;
+                assemblyList.Add(drawingAssembly);
                 
                 // On an assembly drawing the selected views are used, and every view on the sheet
                 // when nothing is selected.

@@ -53,6 +53,7 @@ namespace x_AutoWelding {
 			Triangle	= weld.Triangle;
 			Color		= weld.Color;
 			TextAttr	= weld.TextAttr;
+			isRound		= weld.isRound;
 			StartPoint	= x_New.Point( weld.StartPoint );
 			EndPoint	= x_New.Point( weld.EndPoint );
 			MiddlePoint	= x_New.Point( weld.MiddlePoint );

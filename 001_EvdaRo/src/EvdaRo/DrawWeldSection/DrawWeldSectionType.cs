@@ -16,6 +16,26 @@ namespace EvdaRo.DrawWeldSection
         /// <summary>
         /// dwsCalc follows the four corner values rather than sitting among them.
         /// </summary>
-        dwsCalc = 4
+        dwsCalc = 4,
+        /// <summary>
+        /// Разрез: данные шва
+        /// </summary>
+        Data,
+        /// <summary>
+        /// Разрез: монтажный шов
+        /// </summary>
+        Site,
+        /// <summary>
+        /// Разрез: заводской шов
+        /// </summary>
+        Shop,
+        /// <summary>
+        /// Разрез: заводской шов невидимый
+        /// </summary>
+        ShopTouch,
+        /// <summary>
+        /// Разрез: монтажный шов невидимый
+        /// </summary>
+        SiteTouch
     }
 }

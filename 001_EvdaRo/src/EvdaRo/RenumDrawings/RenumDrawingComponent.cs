@@ -35,7 +35,7 @@ namespace EvdaRo.RenumDrawings
             ((System.ComponentModel.ISupportInitialize)(this.Drawings)).BeginInit();
             // The sortable list backs the binding. RestoreSortOrder casts DataSource to this type
             // and would throw if it were replaced.
-            Drawings.DataSource = new SortableBindingList<DrawingInfo>();
+            Drawings.DataSource = new AdvancedDrawingManager.Utilities.AssembliesBindingList<DrawingInfo>();
             ((System.ComponentModel.ISupportInitialize)(this.Drawings)).EndInit();
         }
         #endregion
@@ -101,7 +101,7 @@ namespace EvdaRo.RenumDrawings
 
         public void RestoreSortOrder()
         {
-            ((SortableBindingList<DrawingInfo>)Drawings.DataSource).RestoreSort();
+            ((AdvancedDrawingManager.Utilities.AssembliesBindingList<DrawingInfo>)Drawings.DataSource).RestoreSort();
         }
 
         /// <summary>
