@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 
-using EvdaRo.DrawWeldPlugins.Interfaces;
 using EvdaRo.DrawWeldPlugins.Utilities;
 
 namespace WeldApp

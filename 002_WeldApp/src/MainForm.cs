@@ -12,12 +12,18 @@ using EvdaRo.RenumDrawings;
 using TSDTable;
 using Font = System.Drawing.Font;
 using EvdaRo.DrawWeldPlugins;
+using EvdaRo.DrawWeldPlugins.Utilities;
 using WeldApp.Properties;
 
 #endregion
 
 namespace WeldApp
 {
+    /// <summary>
+    /// The shape of x_Drawer.Run and x_ClearViews.Run, which backgroundWorker1 runs.
+    /// </summary>
+    public delegate string RunDelegat(BackgroundWorker worker, int progresMax);
+
     public partial class MainForm:Form
     {
         /// <summary>
@@ -422,16 +428,16 @@ namespace WeldApp
             // set them.
             switch (Global.WeldLine)
             {
-                case DrawWeldPlugins.Utilities.WeldLineType.Line:
+                case WeldLineType.wltLine:
                     rbWeldByLine.Checked = true;
                     break;
-                case DrawWeldPlugins.Utilities.WeldLineType.Circle:
+                case WeldLineType.wltCircle:
                     rbWeldByCircle.Checked = true;
                     break;
-                case DrawWeldPlugins.Utilities.WeldLineType.Arc:
+                case WeldLineType.wldArc:
                     rbWeldByArc.Checked = true;
                     break;
-                case DrawWeldPlugins.Utilities.WeldLineType.Point:
+                case WeldLineType.wldPoint:
                     rbWeldByPoint.Checked = true;
                     break;
             }
@@ -462,14 +468,16 @@ namespace WeldApp
                 fld_TableMax[i] = Convert.ToDecimal(strs[i]);
                 fld_TableMin[i] = Convert.ToDecimal(strsMin[i]);
             }
-            // Only the MTypeT and mTypeT table types are mapped. Any other value leaves both radio
+            // Neither radio button is checked in the designer, so checking one here raises its
+            // CheckedChanged, which shows the table of that type in numericUpDown_1..45.
+            // Only the tMax and tMin table types are mapped. Any other value leaves both radio
             // buttons untouched.
             switch (Settings.Default.awTableType)
             {
-                case DrawWeldPlugins.Utilities.x_TableType.MTypeT:
+                case x_TableType.tMax:
                     radioButton_tMax.Checked = true;
                     break;
-                case DrawWeldPlugins.Utilities.x_TableType.mTypeT:
+                case x_TableType.tMin:
                     radioButton_tMin.Checked = true;
                     break;
             }
@@ -478,10 +486,10 @@ namespace WeldApp
             // buttons as the designer set them.
             switch (Settings.Default.awAutoSizeType)
             {
-                case DrawWeldPlugins.Utilities.x_AutoSizeType.value:
+                case x_AutoSizeType.Value:
                     radioButton_AutoSizeValue.Checked = true;
                     break;
-                case DrawWeldPlugins.Utilities.x_AutoSizeType.any:
+                case x_AutoSizeType.Any:
                     radioButton_AutoSizeAny.Checked = true;
                     break;
             }

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
@@ -8,7 +9,6 @@ using EvdaRo.DrawWeldPlugins;
 using EvdaRo.RenumDrawings;
 using WeldApp.Controls;
 using System.Diagnostics;
-using EvdaRo.Move_Drawing_Views_Undo;
 using EvdaRo.DrawWeldSection;
 using EvdaRo.DrawWeldPlugins.Utilities;
 
@@ -64,6 +64,16 @@ namespace WeldApp
 		}
 		
 		/// <summary>
+		/// While the drawing scale is used the runner sizes the symbols from the view, so the weld
+		/// height and step boxes are off.
+		/// </summary>
+		public void UpdateEnable()
+		{
+			tbPropWeldHeight.Enabled = !cbUseDrawingScale.Checked;
+			tbPropWeldStep.Enabled = !cbUseDrawingScale.Checked;
+		}
+		
+		/// <summary>
 		/// запустить запускатор с выбранным действием
 		/// </summary>
 		/// <param name="action">действие</param>
@@ -78,7 +88,7 @@ namespace WeldApp
 		public void RegisterHotKey()
 		{
 			// 0x0001 is the Win32 Alt modifier.
-			const uint MOD_NUM = 0x0001; // клавиша ALT
+			const int MOD_NUM = 0x0001; // клавиша ALT
 			const int VK_A = 0x41, VK_B = 0x42, VK_C = 0x43, VK_D = 0x44, VK_E = 0x45, VK_F = 0x46,
 			VK_G = 0x47, VK_H = 0x48, VK_I = 0x49, VK_J = 0x4A, VK_K = 0x4B, VK_L = 0x4C,
 			VK_M = 0x4D, VK_N = 0x4E, VK_O = 0x4F, VK_P = 0x50, VK_Q = 0x51, VK_R = 0x52,
@@ -376,25 +386,48 @@ namespace WeldApp
 				bDrawiInDrawingBy2Point.Enabled = _Table != null;
 				gbTabeView.Visible = _Table != null && _Table.Html != "";
                 
-				// Fonts are listed only once, on the first visit to the tab. The font matching
-				// DefFontName, ignoring case, is preselected. If it isn't installed, nothing is
-				// selected.
+				// Fonts are listed only once, on the first visit to the tab.
 				if (cbFonts.Items.Count == 0)
 				{
-					System.Drawing.Text.InstalledFontCollection ifc = new System.Drawing.Text.InstalledFontCollection();
-					int def = -1;
-					int c = 0;
-					foreach (var item in ifc.Families)
-					{
-						cbFonts.Items.Add(item.Name);
-						if (item.Name.ToLower() == DefFontName.ToLower()) def = c;
-						c++;
-					}
-					if (def >= 0) cbFonts.SelectedItem = cbFonts.Items[def];
+					FillFonts(cbFonts);
 					cbFontStyle.SelectedItem = cbFontStyle.Items[0];
 					cbColors.SelectedIndex = 1;
 				}
 			}
+		}
+		
+		/// <summary>
+		/// The text tab's twin of SetupTableControls.
+		/// </summary>
+		public void SetupTextOutControls()
+		{
+			if (pcMain.SelectedTab == tpTextOut)
+			{
+				if (cbTextOut_Font.Items.Count == 0)
+				{
+					FillFonts(cbTextOut_Font);
+					cbTextOut_FontStyle.SelectedItem = cbTextOut_FontStyle.Items[0];
+					cbTextOut_Color.SelectedIndex = 1;
+				}
+			}
+		}
+		
+		/// <summary>
+		/// Lists the installed fonts. The font matching DefFontName, ignoring case, is preselected.
+		/// If it isn't installed, nothing is selected.
+		/// </summary>
+		private void FillFonts(ComboBox box)
+		{
+			System.Drawing.Text.InstalledFontCollection ifc = new System.Drawing.Text.InstalledFontCollection();
+			int def = -1;
+			int c = 0;
+			foreach (var item in ifc.Families)
+			{
+				box.Items.Add(item.Name);
+				if (item.Name.ToLower() == DefFontName.ToLower()) def = c;
+				c++;
+			}
+			if (def >= 0) box.SelectedItem = box.Items[def];
 		}
 
 		private void bLoadFromClipboard_Click(object sender, EventArgs e)
@@ -416,9 +449,84 @@ namespace WeldApp
 				if (cbFontStyle.SelectedIndex > 0) TSDTable.Cell.FontStyle = cbFontStyle.SelectedIndex;
 				else TSDTable.Cell.FontStyle = 0;
 				TSDTable.Cell.Color = cbColors.SelectedIndex;
-				_Table.DrawInDrawing();
+				// Also wired to bDrawiInDrawingBy2Point, which scales the table to two picked points.
+				if (sender == bDrawiInDrawingBy2Point) _Table.DrawInDrawingBy2Point();
+				else _Table.DrawInDrawing();
 			}
 			SetupTableControls();
 		}
+		
+		/// <summary>
+		/// Clipboard text into the drawing: bTextOut_Run wraps it to a picked width,
+		/// bbTextOut_RunSimple puts it as it is. With no font selected the view's font is used.
+		/// </summary>
+		private void TextOutRun(object sender, EventArgs e)
+		{
+			string font = cbTextOut_Font.SelectedItem != null ? cbTextOut_Font.SelectedItem.ToString() : "";
+			new TSDTable.TextOut(font, cbTextOut_FontStyle.SelectedIndex, cbTextOut_Color.SelectedIndex,
+			                     (float)nudTextOut_Size.Value, (float)nudTextOut_Interval.Value).Run(true, sender as Button == bTextOut_Run);
+		}
+		
+		/// <summary>
+		/// Section symbols, in the order of Alt+1..5 in WndProc.
+		/// </summary>
+		private void weld_Click(object sender, EventArgs e)
+		{
+			DrawWeldSectionType kind = DrawWeldSectionType.Data;
+			if (sender == weld2) kind = DrawWeldSectionType.Site;
+			if (sender == weld3) kind = DrawWeldSectionType.Shop;
+			if (sender == weld4) kind = DrawWeldSectionType.ShopTouch;
+			if (sender == weld5) kind = DrawWeldSectionType.SiteTouch;
+			new DrawWeldSection().Run(kind, GetWeldProperties());
+		}
+		
+		private void x_Button_run_Click(object sender, EventArgs e)
+		{
+			RunInBackground(x_Drawer.Run);
+		}
+		
+		private void bClearDrw_Click(object sender, EventArgs e)
+		{
+			RunInBackground(x_ClearViews.Run);
+		}
+		
+		/// <summary>
+		/// The weld properties are read first, since they fill x_AutoWeldParams; with a bad number
+		/// in a field nothing runs. One run at a time, as x_Drawer keeps its state in static fields.
+		/// </summary>
+		private void RunInBackground(RunDelegat func)
+		{
+			if (GetWeldProperties() == null || backgroundWorker1.IsBusy) return;
+			fld_RunFunc = func;
+			progressBar1.Value = 0;
+			backgroundWorker1.RunWorkerAsync(progressBar1.Maximum);
+		}
+		
+		private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
+		{
+			e.Result = fld_RunFunc((BackgroundWorker)sender, (int)e.Argument);
+		}
+		
+		private void backgroundWorker1_ProgressChanged(object sender, ProgressChangedEventArgs e)
+		{
+			progressBar1.Value = e.ProgressPercentage;
+		}
+		
+		/// <summary>
+		/// The run answers "" when it has nothing to say; anything else, or its exception, is shown.
+		/// </summary>
+		private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			string result = e.Error != null ? e.Error.Message : (string)e.Result;
+			if (result != "") MessageBox.Show(result, "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+		}
+	}
+	
+	/// <summary>
+	/// Window messages handled in WndProc.
+	/// </summary>
+	public static class MSG
+	{
+		public const int WM_HOTKEY = 0x0312;
 	}
 }

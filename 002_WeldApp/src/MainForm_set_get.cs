@@ -1,5 +1,4 @@
 using x_AutoWelding;
-using EvdaRo.Move_Drawing_Views_Undo;
 using EvdaRo.RenumDrawings;
 using EvdaRo.DrawWeldPlugins.Utilities;
 using System;
@@ -27,11 +26,11 @@ namespace WeldApp
 			Properties.UseDrawingScale = cbUseDrawingScale.Checked;
 			// Line, circle or curvy is picked first. A checked point-by-point button then
 			// overrides that choice.
-			if (rbWeldByLine.Checked) Properties.WeldLine = WeldLineType.Default;
-			else if (rbWeldByCircle.Checked) Properties.WeldLine = WeldLineType.Circle;
-			else Properties.WeldLine = WeldLineType.Curvy;
+			if (rbWeldByLine.Checked) Properties.WeldLine = WeldLineType.wltLine;
+			else if (rbWeldByCircle.Checked) Properties.WeldLine = WeldLineType.wltCircle;
+			else Properties.WeldLine = WeldLineType.wldArc;
 			// This runs after the if/else chain, so point-by-point wins whatever that chain chose.
-			if (rbWeldByPoint.Checked) Properties.WeldLine = WeldLineType.PointByPoint;
+			if (rbWeldByPoint.Checked) Properties.WeldLine = WeldLineType.wldPoint;
 
 			try
 			{
@@ -108,8 +107,8 @@ namespace WeldApp
 			x_AutoWeldParams.Site.ColorIndex = comboBox_SiteColor.SelectedIndex;
 
 			// If neither radio button is checked, TableType keeps its previous value.
-			if(radioButton_tMax.Checked) x_AutoWeldParams.TableType = x_TableType.Max;
-			if(radioButton_tMin.Checked) x_AutoWeldParams.TableType = x_TableType.Min;
+			if(radioButton_tMax.Checked) x_AutoWeldParams.TableType = x_TableType.tMax;
+			if(radioButton_tMin.Checked) x_AutoWeldParams.TableType = x_TableType.tMin;
 			
 			// Slot 0 is a fixed zero, so numericUpDown_N sits at index N. The array has 46
 			// entries, indexed 0 to 45.
@@ -186,16 +185,16 @@ namespace WeldApp
 			x_AutoWeldParams.ProfileList = new List<x_Profile.Type>();
 			// The list is rebuilt on every call, with one entry per checked profile type. If no
 			// box is checked, the list is empty.
-			if (checkBox_PL.Checked) x_AutoWeldParams.ProfileList.Add(x_Profile.Type.Plate);
-			if (checkBox_L.Checked) x_AutoWeldParams.ProfileList.Add(x_Profile.Type.Angle);
+			if (checkBox_PL.Checked) x_AutoWeldParams.ProfileList.Add(x_Profile.Type.PL);
+			if (checkBox_L.Checked) x_AutoWeldParams.ProfileList.Add(x_Profile.Type.L);
 			if (checkBox_I.Checked) x_AutoWeldParams.ProfileList.Add(x_Profile.Type.I);
-			if (checkBox_RHS.Checked) x_AutoWeldParams.ProfileList.Add(x_Profile.Type.Box);
-			if (checkBox_CHS.Checked) x_AutoWeldParams.ProfileList.Add(x_Profile.Type.Pipe);
-			if (checkBox_D.Checked) x_AutoWeldParams.ProfileList.Add(x_Profile.Type.Rod);
+			if (checkBox_RHS.Checked) x_AutoWeldParams.ProfileList.Add(x_Profile.Type.RHS);
+			if (checkBox_CHS.Checked) x_AutoWeldParams.ProfileList.Add(x_Profile.Type.CHS);
+			if (checkBox_D.Checked) x_AutoWeldParams.ProfileList.Add(x_Profile.Type.D);
 			if (checkBox_U.Checked) x_AutoWeldParams.ProfileList.Add(x_Profile.Type.U);
 			if (checkBox_T.Checked) x_AutoWeldParams.ProfileList.Add(x_Profile.Type.T);
 			if (checkBox_Z.Checked) x_AutoWeldParams.ProfileList.Add(x_Profile.Type.Z);
-			if (checkBox_G.Checked) x_AutoWeldParams.ProfileList.Add(x_Profile.Type.Channel);
+			if (checkBox_G.Checked) x_AutoWeldParams.ProfileList.Add(x_Profile.Type.G);
 			
 			if (err) return null; else return Properties;
 		}
@@ -251,6 +250,27 @@ namespace WeldApp
 		}
 		
 		/// <summary>
+		/// Shows the table of the chosen type in numericUpDown_1..45, entry i in box i+1. Wired to
+		/// CheckedChanged of radioButton_tMax and radioButton_tMin, so switching swaps the tables.
+		/// </summary>
+		private void ShowTable(object sender, EventArgs e)
+		{
+			decimal[] table = radioButton_tMin.Checked ? fld_TableMin : fld_TableMax;
+			for (int i = 0; i < table.Length; i++)
+				((NumericUpDown)groupBox_Auto.Controls["numericUpDown_" + (i + 1)]).Value = table[i];
+		}
+
+		/// <summary>
+		/// An edited box goes back into the table of the chosen type, which SaveProperties stores.
+		/// </summary>
+		private void TableValueChanged(object sender, EventArgs e)
+		{
+			decimal[] table = radioButton_tMin.Checked ? fld_TableMin : fld_TableMax;
+			NumericUpDown box = (NumericUpDown)sender;
+			table[Convert.ToInt32(box.Name.Substring("numericUpDown_".Length)) - 1] = box.Value;
+		}
+
+		/// <summary>
 		/// Flips rendering between Top and Bottom and redraws the related symbols. Any value other
 		/// than Top becomes Top.
 		/// </summary>
@@ -258,7 +278,7 @@ namespace WeldApp
 		{
 			if (Global.IsExistsRelatedSymbols())
 			{
-				Global.Rendering = Global.Rendering == RenderingType.Top ? RenderingType.Bottom : RenderingType.Top;
+				Global.Rendering = Global.Rendering == RenderingType.rtUp ? RenderingType.rtDown : RenderingType.rtUp;
 				// Global.Rendering is flipped before the snapshot is taken, so the new side is
 				// passed in. The snapshot may be null if a field is invalid.
 				Global.Runner.CorrectRelatedSym(GetWeldProperties(), true);

@@ -3,6 +3,15 @@ using System.Windows.Forms;
 
 namespace WeldApp.Controls
 {
+    /// <summary>
+    /// An item of ComboBoxEx: its text, drawn after the picture if there is one.
+    /// </summary>
+    class CboItem
+    {
+        public string Text { get; set; }
+        public Image Image { get; set; }
+    }
+
     class ComboBoxEx : System.Windows.Forms.ComboBox
     {
         public ComboBoxEx() : base()
