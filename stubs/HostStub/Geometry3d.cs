@@ -19,7 +19,7 @@ namespace Tekla.Structures.Geometry3d
     {
         public Vector() { }
         public Vector(double x, double y, double z) : base(x, y, z) { }
-        public Vector(Point p) : base(p) { }
+        internal Vector(Point p) : base(p) { }
         internal static Vector Between(Point from, Point to) { return new Vector(to.X - from.X, to.Y - from.Y, to.Z - from.Z); }
         internal double Dot(Point v) { return X * v.X + Y * v.Y + Z * v.Z; }
         internal double GetLength() { return Math.Sqrt(Dot(this)); }
@@ -63,19 +63,18 @@ namespace Tekla.Structures.Geometry3d
 
     public class AABB
     {
-        public Point MinPoint { get; set; }
-        public Point MaxPoint { get; set; }
-        public AABB() { MinPoint = new Point(); MaxPoint = new Point(); }
-        public AABB(Point min, Point max) { MinPoint = new Point(min); MaxPoint = new Point(max); }
+        public Point MinPoint { get; internal set; }
+        public Point MaxPoint { get; internal set; }
+        internal AABB(Point min, Point max) { MinPoint = new Point(min); MaxPoint = new Point(max); }
     }
 
     public class CoordinateSystem
     {
-        public Point Origin { get; set; }
-        public Vector AxisX { get; set; }
-        public Vector AxisY { get; set; }
-        public CoordinateSystem() : this(new Point(), new Vector(1, 0, 0), new Vector(0, 1, 0)) { }
-        public CoordinateSystem(Point origin, Vector axisX, Vector axisY) { Origin = new Point(origin); AxisX = new Vector(axisX); AxisY = new Vector(axisY); }
+        public Point Origin { get; internal set; }
+        public Vector AxisX { get; internal set; }
+        public Vector AxisY { get; internal set; }
+        internal CoordinateSystem() : this(new Point(), new Vector(1, 0, 0), new Vector(0, 1, 0)) { }
+        internal CoordinateSystem(Point origin, Vector axisX, Vector axisY) { Origin = new Point(origin); AxisX = new Vector(axisX); AxisY = new Vector(axisY); }
     }
 
     /// <summary>An affine transform: rows are the images of the x, y, z coordinates, last column the translation.</summary>
@@ -89,6 +88,15 @@ namespace Tekla.Structures.Geometry3d
                 M[0, 0] * p.X + M[0, 1] * p.Y + M[0, 2] * p.Z + M[0, 3],
                 M[1, 0] * p.X + M[1, 1] * p.Y + M[1, 2] * p.Z + M[1, 3],
                 M[2, 0] * p.X + M[2, 1] * p.Y + M[2, 2] * p.Z + M[2, 3]);
+        }
+
+        /// <summary>A free vector: the linear part only, no translation.</summary>
+        internal Vector TransformVector(Point v)
+        {
+            return new Vector(
+                M[0, 0] * v.X + M[0, 1] * v.Y + M[0, 2] * v.Z,
+                M[1, 0] * v.X + M[1, 1] * v.Y + M[1, 2] * v.Z,
+                M[2, 0] * v.X + M[2, 1] * v.Y + M[2, 2] * v.Z);
         }
     }
 
@@ -121,7 +129,7 @@ namespace Tekla.Structures.Geometry3d
         }
 
         /// <summary>Local coordinates of the system into global coordinates.</summary>
-        public static Matrix FromCoordinateSystem(CoordinateSystem cs)
+        internal static Matrix FromCoordinateSystem(CoordinateSystem cs)
         {
             Vector x, y, z; Axes(cs, out x, out y, out z);
             var m = new Matrix();
