@@ -270,20 +270,23 @@ namespace Tekla.Structures.Model
 
     /// <summary>
     /// A closed solid as planar faces in global coordinates; the Intersect methods take and give points in the
-    /// work plane current at the call.
+    /// work plane that was current when the solid was taken (GetSolid).
     /// </summary>
     public class Solid
     {
         public enum SolidCreationTypeEnum { PLANECUTTED }
         readonly List<Point[]> _faces;
-        internal Solid(List<Point[]> faces) { _faces = faces; }
+        readonly TransformationPlane _plane;
+        internal Solid(List<Point[]> faces) { _faces = faces; _plane = new WorkPlaneHandler().GetCurrentTransformationPlane(); }
+        Point Global(Point p) { return _plane.TransformationMatrixToGlobal.Transform(p); }
+        object Local(Point p) { return _plane.TransformationMatrixToLocal.Transform(p); }
 
         public ArrayList Intersect(LineSegment segment) { return Intersect(segment.Point1, segment.Point2); }
 
         /// <summary>The points where the segment p1-p2 crosses the solid's surface, ordered from p1.</summary>
         public ArrayList Intersect(Point p1, Point p2)
         {
-            Point a = WorkPlaneHandler.Global(p1), b = WorkPlaneHandler.Global(p2);
+            Point a = Global(p1), b = Global(p2);
             var hits = new List<Point>();
             foreach (var f in _faces)
             {
@@ -293,14 +296,14 @@ namespace Tekla.Structures.Model
                 Point p = G.Add(a, G.Sub(b, a), d1 / (d1 - d2));
                 if (G.InPolygon(p, f, n)) G.AddUnique(hits, p);
             }
-            return new ArrayList(hits.OrderBy(p => Distance.PointToPoint(p, a)).Select(p => (object)WorkPlaneHandler.Local(p)).ToList());
+            return new ArrayList(hits.OrderBy(p => Distance.PointToPoint(p, a)).Select(Local).ToList());
         }
 
         /// <summary>The section by the plane through p1, p2, p3: a list of closed outlines, each a list of points.</summary>
         public ArrayList Intersect(Point p1, Point p2, Point p3)
         {
-            Point a = WorkPlaneHandler.Global(p1);
-            Vector n = G.Sub(WorkPlaneHandler.Global(p2), a).Cross(G.Sub(WorkPlaneHandler.Global(p3), a));
+            Point a = Global(p1);
+            Vector n = G.Sub(Global(p2), a).Cross(G.Sub(Global(p3), a));
             var segments = new List<Point[]>();
             foreach (var f in _faces)
             {
@@ -331,7 +334,7 @@ namespace Tekla.Structures.Model
                     if (G.Same(next, loop[0])) break;
                     loop.Add(next);
                 }
-                result.Add(new ArrayList(loop.Select(p => (object)WorkPlaneHandler.Local(p)).ToList()));
+                result.Add(new ArrayList(loop.Select(Local).ToList()));
             }
             return result;
         }
@@ -446,7 +449,6 @@ namespace Tekla.Structures.Model
         public bool SetCurrentTransformationPlane(TransformationPlane plane) { _current = plane; return true; }
 
         internal static Point Local(Point global) { return _current.TransformationMatrixToLocal.Transform(global); }
-        internal static Point Global(Point local) { return _current.TransformationMatrixToGlobal.Transform(local); }
         internal static CoordinateSystem Local(CoordinateSystem cs)
         {
             var m = _current.TransformationMatrixToLocal;
