@@ -292,7 +292,7 @@ namespace Tekla.Structures.Model
             {
                 Vector n = G.Normal(f);
                 double d1 = n.Dot(G.Sub(a, f[0])), d2 = n.Dot(G.Sub(b, f[0]));
-                if (d1 == d2 || (d1 > 0 && d2 > 0) || (d1 < 0 && d2 < 0)) continue;
+                if ((Math.Abs(d1) <= G.Eps && Math.Abs(d2) <= G.Eps) || (d1 > 0 && d2 > 0) || (d1 < 0 && d2 < 0)) continue;
                 Point p = G.Add(a, G.Sub(b, a), d1 / (d1 - d2));
                 if (G.InPolygon(p, f, n)) G.AddUnique(hits, p);
             }
