@@ -351,7 +351,8 @@ namespace WeldApp
 		private void pcMain_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			// Tab 0 is tall only while bWeldParams is checked, and tab 3 uses a larger fixed size.
-			// Tabs with other indices keep the current size.
+			// Tabs with other indices keep the current size. bWeldParams calls this on MouseUp,
+			// which comes after x_Button has flipped Checked on the click.
 			if (pcMain.SelectedIndex == 0)
 			{
 				if (bWeldParams.Checked) this.ClientSize = new System.Drawing.Size(495, 800);
@@ -498,7 +499,6 @@ namespace WeldApp
 		{
 			if (GetWeldProperties() == null || backgroundWorker1.IsBusy) return;
 			fld_RunFunc = func;
-			progressBar1.Value = 0;
 			backgroundWorker1.RunWorkerAsync(progressBar1.Maximum);
 		}
 		
@@ -513,10 +513,12 @@ namespace WeldApp
 		}
 		
 		/// <summary>
-		/// The run answers "" when it has nothing to say; anything else, or its exception, is shown.
+		/// The bar is emptied for the next run. The run answers "" when it has nothing to say;
+		/// anything else, or its exception, is shown.
 		/// </summary>
 		private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
+			progressBar1.Value = 0;
 			string result = e.Error != null ? e.Error.Message : (string)e.Result;
 			if (result != "") MessageBox.Show(result, "", MessageBoxButtons.OK, MessageBoxIcon.Information);
 		}
