@@ -756,8 +756,9 @@ namespace EvdaRo.DrawWeldPlugins.Utilities
 		public RenderingType GetRenderingByPoinsts(WeldLineType linetype, Tekla.Structures.Geometry3d.Point bp, Tekla.Structures.Geometry3d.Point ep, Tekla.Structures.Geometry3d.Point op){
 			if (linetype == WeldLineType.wltLine){
 				// For a vertical line the side is decided by X. For other lines it is decided by
-				// which side of y = K*x + B the point op lies.
-				if (bp.X == ep.X) return (bp.X < op.X) ? RenderingType.rtDown : RenderingType.rtUp; else {
+				// which side of y = K*x + B the point op lies. A line within EqualBarier of plumb
+				// is drawn vertical (DrawByLine), so it is judged as vertical too.
+				if (Math.Abs(bp.X - ep.X) < UProperties.Default.EqualBarier) return (bp.X < op.X) ? RenderingType.rtDown : RenderingType.rtUp; else {
 					EquationLine EqLine = new EquationLine(bp, ep);
 					EqLine.Calc();
 					double Y = op.Y - EqLine.K * op.X;
