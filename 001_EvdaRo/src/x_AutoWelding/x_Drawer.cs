@@ -100,6 +100,7 @@ namespace x_AutoWelding
                 DrawWeldsToView(_model, assembly, view, weldList);
                 fld_progress += delProg;
             }
+            fld_backgroundWorker.ReportProgress(progresMax);
 
             _model.GetWorkPlaneHandler().SetCurrentTransformationPlane(viewPlane);
             return "";
