@@ -160,7 +160,7 @@ namespace EvdaRo.RenumDrawings
         /// </summary>
         public void ClearFilter()
         {
-            Drawings.Filter = "";
+            Drawings.RemoveFilter();
             Drawings.Clear();
             foreach (DrawingInfo d in _LDrawings)
                 Drawings.Add(d);
@@ -399,7 +399,7 @@ namespace EvdaRo.RenumDrawings
             // 
             // DI_Name
             // 
-            this.DI_Name.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.DI_Name.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.AllCells;
             this.DI_Name.DataPropertyName = "Name";
             dataGridViewCellStyle1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
             this.DI_Name.DefaultCellStyle = dataGridViewCellStyle1;
