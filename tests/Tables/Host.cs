@@ -1,0 +1,49 @@
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Linq;
+
+namespace Tests.Tables
+{
+    /// <summary>
+    /// Clipboard content as other programs put it there, picks queued in the model copy and the
+    /// objects read back from view 1101.
+    /// </summary>
+    static class Host
+    {
+        /// <summary>
+        /// Puts a spreadsheet selection on the clipboard: the HTML Format header, then the page with
+        /// the table.
+        /// </summary>
+        public static void CopyTable(string table)
+        {
+            string html = "<html>\r\n<head><meta http-equiv=Content-Type content=\"text/html; charset=utf-8\"></head>\r\n"
+                + "<body link=\"#0563C1\">\r\n<table border=0 cellpadding=0 cellspacing=0>\r\n<!--StartFragment-->\r\n"
+                + table + "\r\n<!--EndFragment-->\r\n</table>\r\n</body>\r\n</html>";
+            string header = "Version:0.9\r\nStartHTML:{0:D10}\r\nEndHTML:{1:D10}\r\nStartFragment:{0:D10}\r\nEndFragment:{1:D10}\r\n";
+            int start = string.Format(header, 0, 0).Length;
+            Clipboard.SetData("HTML Format", string.Format(header, start, start + html.Length) + html);
+        }
+
+        public static void Pick(string dir, params string[] points)
+        {
+            string file = Path.Combine(dir, "model.xml");
+            var doc = XDocument.Load(file);
+            foreach (string p in points)
+                doc.Root.Element("picks").Add(new XElement("pick", new XAttribute("view", 1101), new XAttribute("point", p)));
+            doc.Save(file);
+        }
+
+        public static XElement[] Objects(string dir, string name)
+        {
+            return XDocument.Load(Path.Combine(dir, "model.xml")).Root.Descendants("view")
+                .First(v => (int)v.Attribute("id") == 1101).Elements(name).ToArray();
+        }
+
+        public static double[] Pt(XElement e, string name = "point")
+        {
+            return e.Attribute(name).Value.Split(' ').Select(s => double.Parse(s, CultureInfo.InvariantCulture)).ToArray();
+        }
+    }
+}
