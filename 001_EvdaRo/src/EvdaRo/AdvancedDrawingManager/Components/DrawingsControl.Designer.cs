@@ -99,6 +99,7 @@ namespace EvdaRo.AdvancedDrawingManager.Components
             this.dgw.Size = new System.Drawing.Size(954, 506);
             this.dgw.TabIndex = 0;
             this.dgw.DataSourceChanged += new System.EventHandler(this.dgw_DataSourceChanged);
+            this.dgw.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgw_DataBindingComplete);
             this.dgw.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgw_CellMouseDoubleClick);
             this.dgw.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.dgw_CellPainting);
             this.dgw.ColumnHeaderMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgw_ColumnHeaderMouseDoubleClick);

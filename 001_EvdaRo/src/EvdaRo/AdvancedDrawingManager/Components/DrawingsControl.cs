@@ -109,6 +109,15 @@ namespace EvdaRo.AdvancedDrawingManager.Components
             dgw.Refresh();
         }
 
+        /// <summary>
+        /// Mono builds the bound columns anew when the grid's handle is created, dropping the
+        /// titles, visibility and sort mode InitData gave them, so they are set after every binding.
+        /// </summary>
+        private void dgw_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            ADMGlobal.SetupGridColumn(dgw);
+        }
+
         private void ColumnsProperties_Click(object sender, EventArgs e)
         {
             ColumnsSettingscs form = new ColumnsSettingscs();
