@@ -28,6 +28,9 @@ namespace EvdaRo.AdvancedDrawingManager
     [System.STAThread]
     public static void Run()
     {
+      // A second start while the manager is open returns at once: Plugin.Run does nothing then,
+      // and a second form over the same shared data would clear it for both when closed.
+      if (ADMGlobal.IsRunning) return;
       // Visual styles and text rendering must be set before any form is created, otherwise they
       // have no effect.
       Application.EnableVisualStyles();
