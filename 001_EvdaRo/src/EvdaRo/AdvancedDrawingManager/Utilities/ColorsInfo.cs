@@ -36,6 +36,11 @@ namespace EvdaRo.AdvancedDrawingManager.Utilities
             _FieldName = node.Attributes["FieldName"].Value.ToString();
             _DrawingType = node.Attributes["DrawingType"].Value.ToString();
             _CellColor = Color.FromName(node.Attributes["CellColor"].Value.ToString());
+            // A colour picked in the dialog has no name: GetXMLPart writes its ARGB in hex, which
+            // FromName does not read back.
+            int argb;
+            if (!_CellColor.IsKnownColor && int.TryParse(_CellColor.Name, System.Globalization.NumberStyles.HexNumber, null, out argb))
+                _CellColor = Color.FromArgb(argb);
         }
 
         public ColorsInfo(string drawingtype, string mark, string fieldname)
