@@ -408,6 +408,9 @@ namespace EvdaRo.AdvancedDrawingManager.Components
             List<DrawingInfo> dinfo = new List<DrawingInfo>();
             for (int i = 0; i < dgw.SelectedRows.Count; i++)
             {
+                // Mono raises this while the grid still holds rows a new filter has removed (they
+                // have no bound item) and while it is disposed after closing has cleared the list.
+                if ((dgw.SelectedRows[i].DataBoundItem == null) || (ADMGlobal.Drawings == null)) continue;
                 string type = (dgw.SelectedRows[i].DataBoundItem as DataRowView).Row["DrawingType"].ToString();
                 string mark = (dgw.SelectedRows[i].DataBoundItem as DataRowView).Row["Mark"].ToString();
                 string key = DrawingInfo.GetDrawingKey(mark, type);
