@@ -75,8 +75,9 @@ namespace EvdaRo.AdvancedDrawingManager.Components
             // Empty text or no subscriber makes the click do nothing.
             if ((cbLoadFileName.Text != "") && (OnLoadDarawinList != null))
             {
-                // A listed item supplies its stored path. Typed text leaves SelectedIndex at -1.
-                if (cbLoadFileName.SelectedIndex >= 0)
+                // A listed item supplies its stored path. Typed text leaves SelectedIndex at -1 (Mono
+                // keeps the index, so the text must still be the item's).
+                if ((cbLoadFileName.SelectedIndex >= 0) && (cbLoadFileName.Text == cbLoadFileName.SelectedItem.ToString()))
                     _LoadFileName = ((DrawingFilterFileInfo)cbLoadFileName.SelectedItem).Path;
                 else
                 {
@@ -112,7 +113,7 @@ namespace EvdaRo.AdvancedDrawingManager.Components
         {
             if ((cbSaveFileName.Text != "") && (OnSaveDrawngList != null))
             {
-                if (cbSaveFileName.SelectedIndex >= 0)
+                if ((cbSaveFileName.SelectedIndex >= 0) && (cbSaveFileName.Text == cbSaveFileName.SelectedItem.ToString()))
                     _SaveFileName = ((DrawingFilterFileInfo)cbSaveFileName.SelectedItem).Path;
                 else
                 {
