@@ -268,6 +268,15 @@ namespace EvdaRo.AdvancedDrawingManager
                                                              true,
                                                              PropertyType.ptBool,
                                                              false));
+      // Service column: the place of the drawing's mark in the mark ordering. The grid sorts by it
+      // when sorting by Mark, since the table's own sort compares marks as plain text.
+      _Columns.Add("MarkOrder", new DrawingColumnsInfo("MarkOrder",
+                                                       "Порядок метки",
+                                                       false,
+                                                       true,
+                                                       true,
+                                                       PropertyType.ptInt,
+                                                       true));
       // Must run after the built-in columns are added so that file entries with the same name
       // extend them instead of being added twice; Dictionary.Add would throw on a duplicate key.
       InitDynamicColumns();
@@ -422,6 +431,13 @@ namespace EvdaRo.AdvancedDrawingManager
       // bulk-added; EndLoadData checks them all again at the end.
       _DrawingsTable.BeginLoadData();
       DataRow dr;
+      // The marks in the mark ordering; a row's MarkOrder is its mark's place among them.
+      MarkComparer mc = new MarkComparer();
+      string[] marks = new string[_Drawings.Count];
+      int m = 0;
+      foreach (KeyValuePair<string, DrawingInfo> kvp in _Drawings)
+        marks[m++] = kvp.Value.Mark;
+      Array.Sort(marks, mc);
       foreach (KeyValuePair<string, DrawingInfo> kvp in _Drawings)
       {
         dr = _DrawingsTable.NewRow();
@@ -429,6 +445,7 @@ namespace EvdaRo.AdvancedDrawingManager
         // keep a link to it for later edits.
         kvp.Value.Row = dr;
         kvp.Value.SetupDataRow();
+        dr["MarkOrder"] = Array.BinarySearch(marks, kvp.Value.Mark, mc);
         _DrawingsTable.Rows.Add(dr);
       }
       _DrawingsTable.EndLoadData();

@@ -316,6 +316,8 @@ namespace EvdaRo.AdvancedDrawingManager.Components
             DataGridViewColumn column = dgw.Columns[e.ColumnIndex];
 
             if (column.SortMode != DataGridViewColumnSortMode.Programmatic) return;
+            // Marks sort by their place in the mark ordering, kept in the service column MarkOrder.
+            string field = (column.Name == "Mark") ? "MarkOrder" : column.Name;
 
             // The glyph records the next direction to use, not the current one: from None or
             // Ascending the data sorts ascending and the glyph is set to Descending, so a second
@@ -325,14 +327,14 @@ namespace EvdaRo.AdvancedDrawingManager.Components
                 case SortOrder.None:
                 case SortOrder.Ascending:
                 {
-                    dbs.Sort = dgw.Columns[e.ColumnIndex].Name + " ASC";
+                    dbs.Sort = field + " ASC";
                     column.HeaderCell.SortGlyphDirection = SortOrder.Descending;
 
                     break;
                 }
                 case SortOrder.Descending:
                 {
-                    dbs.Sort = dgw.Columns[e.ColumnIndex].Name + " DESC";
+                    dbs.Sort = field + " DESC";
                     column.HeaderCell.SortGlyphDirection = SortOrder.Ascending;
                     break;
                 }
