@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Xunit;
 
 // WinForms and the host stand-in's model folder are process-wide: the tests run one at a time.
@@ -86,6 +88,33 @@ namespace Tests
         public static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+        }
+
+        /// <summary>
+        /// Queues picks (x, y pairs) in the view (a view id, or a drawing id for its sheet).
+        /// </summary>
+        public static void Pick(string dir, int view, params double[] xy)
+        {
+            string file = Path.Combine(dir, "model.xml");
+            var doc = XDocument.Load(file);
+            for (int i = 0; i < xy.Length; i += 2)
+                doc.Root.Element("picks").Add(new XElement("pick", new XAttribute("view", view),
+                    new XAttribute("point", string.Format(CultureInfo.InvariantCulture, "{0} {1}", xy[i], xy[i + 1]))));
+            doc.Save(file);
+        }
+
+        /// <summary>
+        /// The objects of that name placed in the view (or on the sheet of a drawing id), in order.
+        /// </summary>
+        public static XElement[] Objects(string dir, string name, int view = 1101)
+        {
+            var doc = XDocument.Load(Path.Combine(dir, "model.xml"));
+            return doc.Root.Descendants().First(e => (int?)e.Attribute("id") == view).Elements(name).ToArray();
+        }
+
+        public static double[] Pt(XElement e, string name = "point")
+        {
+            return e.Attribute(name).Value.Split(' ').Select(v => double.Parse(v, CultureInfo.InvariantCulture)).ToArray();
         }
     }
 }

@@ -25,25 +25,5 @@ namespace Tests.Tables
             int start = string.Format(header, 0, 0).Length;
             Clipboard.SetData("HTML Format", string.Format(header, start, start + html.Length) + html);
         }
-
-        public static void Pick(string dir, params string[] points)
-        {
-            string file = Path.Combine(dir, "model.xml");
-            var doc = XDocument.Load(file);
-            foreach (string p in points)
-                doc.Root.Element("picks").Add(new XElement("pick", new XAttribute("view", 1101), new XAttribute("point", p)));
-            doc.Save(file);
-        }
-
-        public static XElement[] Objects(string dir, string name)
-        {
-            return XDocument.Load(Path.Combine(dir, "model.xml")).Root.Descendants("view")
-                .First(v => (int)v.Attribute("id") == 1101).Elements(name).ToArray();
-        }
-
-        public static double[] Pt(XElement e, string name = "point")
-        {
-            return e.Attribute(name).Value.Split(' ').Select(s => double.Parse(s, CultureInfo.InvariantCulture)).ToArray();
-        }
     }
 }

@@ -49,7 +49,7 @@ namespace Tests.Tables
 
         static string Texts(string dir)
         {
-            return string.Join(" | ", Host.Objects(dir, "text").Select(t => t.Attribute("text").Value + " " + t.Attribute("point").Value));
+            return string.Join(" | ", Harness.Objects(dir, "text").Select(t => t.Attribute("text").Value + " " + t.Attribute("point").Value));
         }
 
         [Fact]
@@ -88,14 +88,14 @@ namespace Tests.Tables
             var table = Load(Parts);
             Cell.FontStyle = 3;
             Cell.Color = 3;
-            Host.Pick(dir, "10 20");
+            Harness.Pick(dir, 1101, 10, 20);
             Assert.Empty(Harness.Modal(() => table.DrawInDrawing()));
 
             // PL20 goes to the second column: the first is taken by P1 from the row above.
             Assert.Equal("Pos 60 10 0 | Name of the part 210 10 0 | P1 60 -15 0 | PL10 150 -7.5 0 | 2 250 -7.5 0 | PL20 150 -22.5 0 | 1 250 -22.5 0", Texts(dir));
-            Assert.All(Host.Objects(dir, "text"), t => Assert.Equal("DejaVu Sans true true Blue", string.Join(" ",
+            Assert.All(Harness.Objects(dir, "text"), t => Assert.Equal("DejaVu Sans true true Blue", string.Join(" ",
                 new[] { "font", "bold", "italic", "color" }.Select(a => t.Attribute(a).Value))));
-            var lines = Host.Objects(dir, "line");
+            var lines = Harness.Objects(dir, "line");
             Assert.Equal(28, lines.Length);
             Assert.All(lines, l => Assert.Equal("Blue", l.Attribute("color").Value));
             Assert.Equal(new[] { "10 0 0-110 0 0", "10 0 0-10 -30 0", "110 0 0-110 -30 0", "10 -30 0-110 -30 0" },
@@ -110,18 +110,18 @@ namespace Tests.Tables
         {
             string dir = Harness.NewModel();
             var table = Load(Parts);
-            Host.Pick(dir, "10 20", "160 0");
+            Harness.Pick(dir, 1101, 10, 20, 160, 0);
             Assert.Empty(Harness.Modal(() => table.DrawInDrawingBy2Point()));
 
             Assert.Equal("Pos 35 15 0 | Name of the part 110 15 0 | P1 35 2.5 0 | PL10 80 6.25 0 | 2 130 6.25 0 | PL20 80 -1.25 0 | 1 130 -1.25 0", Texts(dir));
-            var points = Host.Objects(dir, "line").SelectMany(l => new[] { Host.Pt(l, "start"), Host.Pt(l, "end") }).ToList();
+            var points = Harness.Objects(dir, "line").SelectMany(l => new[] { Harness.Pt(l, "start"), Harness.Pt(l, "end") }).ToList();
             Assert.Equal(new[] { 10.0, 160, -5, 20 }, new[] { points.Min(p => p[0]), points.Max(p => p[0]), points.Min(p => p[1]), points.Max(p => p[1]) });
 
             table = Load(Parts);
-            Host.Pick(dir, "10 20");
+            Harness.Pick(dir, 1101, 10, 20);
             var messages = Harness.Modal(() => table.DrawInDrawingBy2Point());
             Assert.StartsWith("Ошибка при попытке вставить таблицу на чертеж: ", Assert.Single(messages));
-            Assert.Equal(28, Host.Objects(dir, "line").Length);
+            Assert.Equal(28, Harness.Objects(dir, "line").Length);
         }
 
         [Fact]
@@ -130,10 +130,10 @@ namespace Tests.Tables
             string dir = Harness.NewModel();
             string words = string.Join(" ", Enumerable.Range(0, 80).Select(i => "word" + i.ToString("D3")));
             var table = Load("<col width=60><col width=300><tr height=40><td>one two three four five six seven</td><td>" + words + "</td></tr>");
-            Host.Pick(dir, "0 0");
+            Harness.Pick(dir, 1101, 0, 0);
             Assert.Empty(Harness.Modal(() => table.DrawInDrawing()));
 
-            var texts = Host.Objects(dir, "text");
+            var texts = Harness.Objects(dir, "text");
             var lines = texts[0].Attribute("text").Value.Split(new[] { "\r\n" }, StringSplitOptions.None).Select(l => l.Split(' ').Length).ToList();
             Assert.True(lines.Count > 1);
             Assert.Equal(7, lines.Sum());
@@ -146,7 +146,7 @@ namespace Tests.Tables
             {
                 float width = Global.Graphics.MeasureString(t.Attribute("text").Value,
                     new Font("DejaVu Sans", float.Parse(t.Attribute("height").Value, System.Globalization.CultureInfo.InvariantCulture))).Width;
-                Assert.Equal(59.5, Host.Pt(t)[0] - width / 2, 3);
+                Assert.Equal(59.5, Harness.Pt(t)[0] - width / 2, 3);
                 Assert.True(width <= 300.5);
             }
         }

@@ -14,7 +14,7 @@ namespace Tests.Tables
     {
         static string[] Lines(string dir)
         {
-            return Host.Objects(dir, "text").Select(t => t.Attribute("text").Value).ToArray();
+            return Harness.Objects(dir, "text").Select(t => t.Attribute("text").Value).ToArray();
         }
 
         [Fact]
@@ -22,14 +22,14 @@ namespace Tests.Tables
         {
             string dir = Harness.NewModel();
             Clipboard.SetText("The quick brown fox jumps over the lazy dog and keeps running far away\r\n\r\nSecond line");
-            Host.Pick(dir, "0 0", "150 -40");
+            Harness.Pick(dir, 1101, 0, 0, 150, -40);
             Assert.Empty(Harness.Modal(() => new TextOut("DejaVu Sans", 0, 0, 10, 1).Run(true, true)));
 
             var lines = Lines(dir);
             Assert.Equal("The quick brown fox jumps over the lazy dog and keeps running far away Second line", string.Join(" ", lines));
             Assert.Equal("Second line", lines.Last());
             var font = new Font("DejaVu Sans", 10);
-            var texts = Host.Objects(dir, "text");
+            var texts = Harness.Objects(dir, "text");
             double y = 0;
             for (int i = 0; i < lines.Length; i++)
             {
@@ -37,7 +37,7 @@ namespace Tests.Tables
                 Assert.True(size.Width <= 150, lines[i]);
                 if (i < lines.Length - 2)
                     Assert.True(Global.Graphics.MeasureString(lines[i] + " " + lines[i + 1].Split(' ')[0], font).Width > 150, lines[i]);
-                Assert.Equal(new[] { size.Width / 2, y, 0 }, Host.Pt(texts[i]), new Tolerance());
+                Assert.Equal(new[] { size.Width / 2, y, 0 }, Harness.Pt(texts[i]), new Tolerance());
                 Assert.Equal("DejaVu Sans 10 Black", string.Join(" ", new[] { "font", "height", "color" }.Select(a => texts[i].Attribute(a).Value)));
                 y -= size.Height + 1;
             }
@@ -48,7 +48,7 @@ namespace Tests.Tables
         {
             string dir = Harness.NewModel();
             Clipboard.SetText("a Supercalifragilistic b\r\nSupercalifragilistic a");
-            Host.Pick(dir, "0 0", "30 0");
+            Harness.Pick(dir, 1101, 0, 0, 30, 0);
             Assert.Empty(Harness.Modal(() => new TextOut("DejaVu Sans", 0, 0, 10, 1).Run(true, true)));
             Assert.Equal(new[] { "a", "Supercalifragilistic", "b", "Supercalifragilistic", "a" }, Lines(dir));
         }
@@ -59,13 +59,13 @@ namespace Tests.Tables
             string dir = Harness.NewModel();
             string words = string.Join(" ", Enumerable.Range(0, 80).Select(i => "word" + i.ToString("D3")));
             Clipboard.SetText(words + "\r\nshort");
-            Host.Pick(dir, "0 0");
+            Harness.Pick(dir, 1101, 0, 0);
             Assert.Empty(Harness.Modal(() => new TextOut("", 2, 11, 10, 1).Run(true, false)));
 
             var lines = Lines(dir);
             Assert.Equal(new[] { 255, 255, 127, 5 }, lines.Select(l => l.Length));
             Assert.Equal(words + " short", string.Join(" ", lines));
-            var text = Host.Objects(dir, "text")[3];
+            var text = Harness.Objects(dir, "text")[3];
             Assert.Equal("Arial true Red Center", string.Join(" ", new[] { "font", "bold", "color", "alignment" }.Select(a => text.Attribute(a).Value)));
         }
 
@@ -74,7 +74,7 @@ namespace Tests.Tables
         {
             string dir = Harness.NewModel();
             Clipboard.Clear();
-            Host.Pick(dir, "0 0");
+            Harness.Pick(dir, 1101, 0, 0);
             Assert.Equal(new[] { "Буфер обмена не содержит текст для вставки" }, Harness.Modal(() => new TextOut("DejaVu Sans", 0, 0, 10, 1).Run(true, false)));
 
             Clipboard.SetText("text");

@@ -27,10 +27,10 @@ namespace Tests.Welds
             string dir = Harness.NewModel();
             Model.Pick(dir, 0, 0, 100, 0.5, 50, 20, 0, 0, -0.5, 50, -20, 20, 0, 0, 0, 50, -20, 20);
             runner.Run();
-            var syms = Model.Objects(dir, "symbol");
+            var syms = Harness.Objects(dir, "symbol");
             Assert.Equal(11 + 6 + 6, syms.Length);
-            Assert.All(syms.Take(11), s => Assert.Equal(0, Model.Pt(s)[1]));
-            Assert.Equal(new[] { -0.5 }, syms.Skip(11).Take(6).Select(s => Model.Pt(s)[0]).Distinct());
+            Assert.All(syms.Take(11), s => Assert.Equal(0, Harness.Pt(s)[1]));
+            Assert.Equal(new[] { -0.5 }, syms.Skip(11).Take(6).Select(s => Harness.Pt(s)[0]).Distinct());
             Assert.Equal(new[] { "180", "270" }, syms.Select(s => s.Attribute("angle").Value).Distinct());
         }
 
@@ -62,9 +62,9 @@ namespace Tests.Welds
             Model.Pick(dir, 0, 50, 100, 50, 50, 70);
             runner.Run(WeldAction.waT2V4, Model.Props(WeldLineType.wltLine));
 
-            var syms = Model.Objects(dir, "symbol");
-            Assert.Equal(new double[] { 0, 10, 30, 40, 60, 70, 90, 100 }, syms.Where(s => Model.Pt(s)[1] == 0).Select(s => Model.Pt(s)[0]));
-            Assert.Equal(new double[] { 0, 20, 40, 60, 80, 100 }, syms.Where(s => Model.Pt(s)[1] == 50).Select(s => Model.Pt(s)[0]));
+            var syms = Harness.Objects(dir, "symbol");
+            Assert.Equal(new double[] { 0, 10, 30, 40, 60, 70, 90, 100 }, syms.Where(s => Harness.Pt(s)[1] == 0).Select(s => Harness.Pt(s)[0]));
+            Assert.Equal(new double[] { 0, 20, 40, 60, 80, 100 }, syms.Where(s => Harness.Pt(s)[1] == 50).Select(s => Harness.Pt(s)[0]));
             Assert.Equal(new[] { "6|4", "1|3" }, syms.Select(s => s.Attribute("index").Value + "|" + s.Attribute("height").Value).Distinct());
         }
 
@@ -81,7 +81,7 @@ namespace Tests.Welds
             double h = 10 * Math.Sqrt(3);
             Model.Pick(dir, 10, 80 - h, h, 90, 10, 80 + h, 0, 70, 10, 80 + h, h, 90, 10, 80 - h, 0, 70);
             new WeldRunner().Run(WeldAction.waT1V1, Model.Props(WeldLineType.wldPoint));
-            var polar = Model.Objects(dir, "symbol").Select(e => Model.Pt(e)).Select(p => MathExtendedMethods.GetAngle(0, 80, p[0], p[1]) * 180 / Math.PI).ToArray();
+            var polar = Harness.Objects(dir, "symbol").Select(e => Harness.Pt(e)).Select(p => MathExtendedMethods.GetAngle(0, 80, p[0], p[1]) * 180 / Math.PI).ToArray();
             Assert.Equal(10, polar.Length);
             for (int i = 0; i < 5; i++)
             {

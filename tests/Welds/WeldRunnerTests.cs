@@ -25,7 +25,7 @@ namespace Tests.Welds
         {
             foreach (var s in syms)
             {
-                var p = Model.Pt(s);
+                var p = Harness.Pt(s);
                 Assert.Equal(r, Math.Sqrt(Math.Pow(p[0] - cx, 2) + Math.Pow(p[1] - cy, 2)), 4);
                 SameAngle(Math.Atan2(p[1] - cy, p[0] - cx) * 180 / Math.PI + turn, Model.Num(s, "angle"));
             }
@@ -33,7 +33,7 @@ namespace Tests.Welds
 
         static double Polar(XElement s, double cx, double cy)
         {
-            var p = Model.Pt(s);
+            var p = Harness.Pt(s);
             return Math.Atan2(p[1] - cy, p[0] - cx) * 180 / Math.PI;
         }
 
@@ -48,16 +48,16 @@ namespace Tests.Welds
             Model.Pick(dir, 0, 0, 30, 40, 50, 0);
             runner.Run(WeldAction.waT2V1, Model.Props(WeldLineType.wltLine));
 
-            var syms = Model.Objects(dir, "symbol");
+            var syms = Harness.Objects(dir, "symbol");
             Assert.Equal(11 + 6, syms.Length);
             for (int i = 0; i < 11; i++)
             {
-                Assert.Equal(new[] { 10.0 * i, 0, 0 }, Model.Pt(syms[i]));
+                Assert.Equal(new[] { 10.0 * i, 0, 0 }, Harness.Pt(syms[i]));
                 Assert.Equal(new[] { "weld", "6", "180", "4" }, new[] { "file", "index", "angle", "height" }.Select(a => syms[i].Attribute(a).Value));
             }
             for (int i = 0; i < 6; i++)
             {
-                Assert.Equal(new[] { 6.0 * i, 8.0 * i, 0 }, Model.Pt(syms[11 + i]));
+                Assert.Equal(new[] { 6.0 * i, 8.0 * i, 0 }, Harness.Pt(syms[11 + i]));
                 Assert.Equal("7", syms[11 + i].Attribute("index").Value);
                 SameAngle(Math.Atan2(4, 3) * 180 / Math.PI, Model.Num(syms[11 + i], "angle"));
             }
@@ -75,7 +75,7 @@ namespace Tests.Welds
             Model.Pick(dir, 0, 80, 20, 80, 0, 85);
             runner.Run(WeldAction.waT2V1, Model.Props(WeldLineType.wltCircle));
 
-            var syms = Model.Objects(dir, "symbol");
+            var syms = Harness.Objects(dir, "symbol");
             // 2*pi*20 / 10 + 1 = 13 symbols a round, 360/13 degrees apart, from polar angle 0.
             Assert.Equal(26, syms.Length);
             OnCircle(syms.Take(13).ToArray(), 0, 80, 20, -90);
@@ -95,7 +95,7 @@ namespace Tests.Welds
             Model.Pick(dir, 0, 80, 0, 100, 20, 80, 5, 85);
             runner.Run(WeldAction.waT2V1, Model.Props(WeldLineType.wldArc));
 
-            var syms = Model.Objects(dir, "symbol");
+            var syms = Harness.Objects(dir, "symbol");
             var shop = syms.Where(s => s.Attribute("index").Value == "6").ToArray();
             var site = syms.Where(s => s.Attribute("index").Value == "7").ToArray();
             // The circle's angular step (360/13) clockwise: 270 degrees hold 10 symbols, 90 hold 4.
@@ -118,7 +118,7 @@ namespace Tests.Welds
             Model.Pick(dir, -20, 80, 0, 100, 20, 80, 0, 130);
             runner.Run(WeldAction.waT2V1, Model.Props(WeldLineType.wldPoint));
 
-            var syms = Model.Objects(dir, "symbol");
+            var syms = Harness.Objects(dir, "symbol");
             Assert.Equal(14, syms.Length);
             for (int i = 0; i < 7; i++)
             {
@@ -139,9 +139,9 @@ namespace Tests.Welds
             new WeldRunner().Run(WeldAction.waT1V1, properties);
 
             // Height 1.5, step 1.5 * scale 10 = 15: 100 / 15 gives 5 inner symbols, 100/6 apart.
-            var syms = Model.Objects(dir, "symbol");
+            var syms = Harness.Objects(dir, "symbol");
             Assert.Equal(7, syms.Length);
-            Assert.Equal(100.0 / 6, Model.Pt(syms[1])[0], 5);
+            Assert.Equal(100.0 / 6, Harness.Pt(syms[1])[0], 5);
             Assert.All(syms, s => Assert.Equal("3", s.Attribute("height").Value));
             Assert.Equal(15, properties.Step);
         }
@@ -156,11 +156,11 @@ namespace Tests.Welds
             Model.Pick(dir, 100, 0, 0, 0, 50, 20);
             runner.Run(WeldAction.waLBT2, Model.Props(WeldLineType.wltLine));
 
-            var lines = Model.Objects(dir, "line");
+            var lines = Harness.Objects(dir, "line");
             Assert.Equal(new[] { "-5 0 0", "40 0 0", "45 -10 0", "55 10 0", "60 0 0" }, lines.Select(l => l.Attribute("start").Value));
             Assert.Equal(new[] { "40 0 0", "45 -10 0", "55 10 0", "60 0 0", "105 0 0" }, lines.Select(l => l.Attribute("end").Value));
             Assert.Equal(new[] { "SolidLine", "UndefinedLine", "UndefinedLine", "UndefinedLine", "UndefinedLine" }, lines.Select(l => l.Attribute("lineType").Value));
-            var arcs = Model.Objects(dir, "arc");
+            var arcs = Harness.Objects(dir, "arc");
             Assert.Equal(new[] { "0 0 0|50 0 0", "50 0 0|0 0 0", "100 0 0|50 0 0" }, arcs.Select(a => a.Attribute("start").Value + "|" + a.Attribute("end").Value));
             Assert.All(arcs, a => Assert.Equal("10", a.Attribute("radius").Value));
             Assert.False(runner.IsExistsRelatedSym());
@@ -176,16 +176,16 @@ namespace Tests.Welds
             runner.Run(WeldAction.waT1V1, Model.Props(WeldLineType.wltLine));
 
             runner.CorrectRelatedSym(Model.Props(WeldLineType.wltLine), true);
-            var syms = Model.Objects(dir, "symbol");
-            Assert.Equal(new[] { "180", "180", "180" }, syms.Where(s => Model.Pt(s)[1] == 0).Select(s => s.Attribute("angle").Value));
-            Assert.Equal(new[] { "180", "180", "180" }, syms.Where(s => Model.Pt(s)[1] == 50).Select(s => s.Attribute("angle").Value));
+            var syms = Harness.Objects(dir, "symbol");
+            Assert.Equal(new[] { "180", "180", "180" }, syms.Where(s => Harness.Pt(s)[1] == 0).Select(s => s.Attribute("angle").Value));
+            Assert.Equal(new[] { "180", "180", "180" }, syms.Where(s => Harness.Pt(s)[1] == 50).Select(s => s.Attribute("angle").Value));
             Assert.Equal(RenderingType.rtUp, runner.Properties.Rendering);
 
             runner.CorrectRelatedSym(Model.Props(WeldLineType.wltLine), true);
-            Assert.Equal(new[] { "360", "360", "360" }, Model.Objects(dir, "symbol").Where(s => Model.Pt(s)[1] == 50).Select(s => s.Attribute("angle").Value));
+            Assert.Equal(new[] { "360", "360", "360" }, Harness.Objects(dir, "symbol").Where(s => Harness.Pt(s)[1] == 50).Select(s => s.Attribute("angle").Value));
 
             runner.DeleteRealtedSym();
-            Assert.Equal(new[] { 0.0, 0, 0 }, Model.Objects(dir, "symbol").Select(s => Model.Pt(s)[1]));
+            Assert.Equal(new[] { 0.0, 0, 0 }, Harness.Objects(dir, "symbol").Select(s => Harness.Pt(s)[1]));
             Assert.False(runner.IsExistsRelatedSym());
         }
 
@@ -195,14 +195,14 @@ namespace Tests.Welds
             string dir = Harness.NewModel();
             var runner = new WeldRunner();
             Model.Pick(dir, 10, 10, 20, 30);
-            Model.PickIn(dir, 1102, 5, 6);
+            Harness.Pick(dir, 1102, 5, 6);
             runner.InsertText("K6", true, 3.5);
             Model.Pick(dir, 40, 50);
             runner.InsertText("K8", false, 2.5);
 
             Assert.Equal(new[] { "10 10 0|K6|3.5|Rectangular", "20 30 0|K6|3.5|Rectangular", "40 50 0|K8|2.5|None" },
-                Model.Objects(dir, "text").Select(t => string.Join("|", new[] { "point", "text", "height", "frame" }.Select(a => t.Attribute(a).Value))));
-            Assert.Equal("5 6 0", Model.Objects(dir, "text", 1102).Single().Attribute("point").Value);
+                Harness.Objects(dir, "text").Select(t => string.Join("|", new[] { "point", "text", "height", "frame" }.Select(a => t.Attribute(a).Value))));
+            Assert.Equal("5 6 0", Harness.Objects(dir, "text", 1102).Single().Attribute("point").Value);
         }
 
         [Fact]
@@ -211,7 +211,7 @@ namespace Tests.Welds
             string dir = Harness.NewModel();
             // The four quarters of the view's box round its centre (0, 80), then the sheet.
             Model.Pick(dir, -100, 150, 100, 150, -100, 0, 100, 0);
-            Model.PickIn(dir, 1001, 50, 50);
+            Harness.Pick(dir, 1001, 50, 50);
             new DrawWeldSection().Run(DrawWeldSectionType.Data, Model.Props(WeldLineType.wltLine));
             foreach (var kind in new[] { DrawWeldSectionType.Site, DrawWeldSectionType.Shop, DrawWeldSectionType.ShopTouch, DrawWeldSectionType.SiteTouch })
             {
@@ -221,8 +221,8 @@ namespace Tests.Welds
 
             Assert.Equal(new[] { "22|90|4|Black", "22|0|4|Black", "22|180|4|Black", "22|270|4|Black",
                 "20|90|4|Black", "19|90|3|Black", "19|90|4|Hidden", "20|90|4|Hidden" },
-                Model.Objects(dir, "symbol").Select(s => string.Join("|", new[] { "index", "angle", "height", "color" }.Select(a => s.Attribute(a).Value))));
-            var sheet = Model.Objects(dir, "symbol", 1001).Single();
+                Harness.Objects(dir, "symbol").Select(s => string.Join("|", new[] { "index", "angle", "height", "color" }.Select(a => s.Attribute(a).Value))));
+            var sheet = Harness.Objects(dir, "symbol", 1001).Single();
             Assert.Equal("50 50 0|0|weld", sheet.Attribute("point").Value + "|" + sheet.Attribute("angle").Value + "|" + sheet.Attribute("file").Value);
         }
 
@@ -246,7 +246,7 @@ namespace Tests.Welds
             // One pick where a line wants three: cancelled.
             runner.ExternalPointList = null;
             runner.Run(WeldAction.waT1V1, Model.Props(WeldLineType.wltLine));
-            Assert.Empty(Model.Objects(dir, "symbol"));
+            Assert.Empty(Harness.Objects(dir, "symbol"));
             Assert.False(runner.IsExistsRelatedSym());
 
             Harness.NoModel();
