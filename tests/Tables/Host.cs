@@ -7,8 +7,7 @@ using System.Xml.Linq;
 namespace Tests.Tables
 {
     /// <summary>
-    /// Clipboard content as other programs put it there, picks queued in the model copy and the
-    /// objects read back from view 1101.
+    /// Clipboard content as other programs put it there.
     /// </summary>
     static class Host
     {
