@@ -1,8 +1,4 @@
-using System.Globalization;
-using System.IO;
-using System.Linq;
 using System.Windows.Forms;
-using System.Xml.Linq;
 
 namespace Tests.Tables
 {
