@@ -109,6 +109,15 @@ namespace EvdaRo.AdvancedDrawingManager.Components
             dgw.Refresh();
         }
 
+        /// <summary>
+        /// Mono builds the bound columns anew when the grid's handle is created, dropping the
+        /// titles, visibility and sort mode InitData gave them, so they are set after every binding.
+        /// </summary>
+        private void dgw_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            ADMGlobal.SetupGridColumn(dgw);
+        }
+
         private void ColumnsProperties_Click(object sender, EventArgs e)
         {
             ColumnsSettingscs form = new ColumnsSettingscs();
@@ -307,6 +316,8 @@ namespace EvdaRo.AdvancedDrawingManager.Components
             DataGridViewColumn column = dgw.Columns[e.ColumnIndex];
 
             if (column.SortMode != DataGridViewColumnSortMode.Programmatic) return;
+            // Marks sort by their place in the mark ordering, kept in the service column MarkOrder.
+            string field = (column.Name == "Mark") ? "MarkOrder" : column.Name;
 
             // The glyph records the next direction to use, not the current one: from None or
             // Ascending the data sorts ascending and the glyph is set to Descending, so a second
@@ -316,14 +327,14 @@ namespace EvdaRo.AdvancedDrawingManager.Components
                 case SortOrder.None:
                 case SortOrder.Ascending:
                 {
-                    dbs.Sort = dgw.Columns[e.ColumnIndex].Name + " ASC";
+                    dbs.Sort = field + " ASC";
                     column.HeaderCell.SortGlyphDirection = SortOrder.Descending;
 
                     break;
                 }
                 case SortOrder.Descending:
                 {
-                    dbs.Sort = dgw.Columns[e.ColumnIndex].Name + " DESC";
+                    dbs.Sort = field + " DESC";
                     column.HeaderCell.SortGlyphDirection = SortOrder.Ascending;
                     break;
                 }
@@ -399,6 +410,9 @@ namespace EvdaRo.AdvancedDrawingManager.Components
             List<DrawingInfo> dinfo = new List<DrawingInfo>();
             for (int i = 0; i < dgw.SelectedRows.Count; i++)
             {
+                // Mono raises this while the grid still holds rows a new filter has removed (they
+                // have no bound item) and while it is disposed after closing has cleared the list.
+                if ((dgw.SelectedRows[i].DataBoundItem == null) || (ADMGlobal.Drawings == null)) continue;
                 string type = (dgw.SelectedRows[i].DataBoundItem as DataRowView).Row["DrawingType"].ToString();
                 string mark = (dgw.SelectedRows[i].DataBoundItem as DataRowView).Row["Mark"].ToString();
                 string key = DrawingInfo.GetDrawingKey(mark, type);
