@@ -46,7 +46,9 @@ namespace TSDTable
         {
             _Rows = new List<Row>();
             _Html = "";
-            if (!System.Windows.Forms.Clipboard.ContainsData("HTML Format"))
+            // Mono answers ContainsData for any clipboard content, and GetData with null when no
+            // HTML is there.
+            if (!System.Windows.Forms.Clipboard.ContainsData("HTML Format") || System.Windows.Forms.Clipboard.GetData("HTML Format") == null)
             {
                 MessageBox.Show("Буфер омена не содержит данных в формате HTML", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
