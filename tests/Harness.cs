@@ -116,5 +116,18 @@ namespace Tests
         {
             return e.Attribute(name).Value.Split(' ').Select(v => double.Parse(v, CultureInfo.InvariantCulture)).ToArray();
         }
+
+        /// <summary>
+        /// Settings as at the very first start: the saved settings file is deleted and every value is
+        /// back at its default, unsaved.
+        /// </summary>
+        public static void FirstStart(System.Configuration.ApplicationSettingsBase settings)
+        {
+            settings.Save();
+            foreach (string f in Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "user.config", SearchOption.AllDirectories)
+                .Where(f => File.ReadAllText(f).Contains("<" + settings.GetType().FullName + ">")))
+                File.Delete(f);
+            settings.Reload();
+        }
     }
 }

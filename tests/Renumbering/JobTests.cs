@@ -32,7 +32,7 @@ namespace Tests.Renumbering
         public void TypeFilterShowsOneTypeAndIsRestoredAtTheNextStart()
         {
             Harness.NewModel();
-            FirstStart();
+            Harness.FirstStart(RDS.Default);
             RenumberingDrawingsForms form = Open();
             var filter = Control<ComboBox>(form, "cbTypeFilter");
 

@@ -35,18 +35,6 @@ namespace Tests.Renumbering
             RDS.Default.NumberField = field;
         }
 
-        /// <summary>
-        /// Settings as at the very first start: the saved settings file is deleted and every value is back at its
-        /// default, unsaved.
-        /// </summary>
-        protected static void FirstStart()
-        {
-            RDS.Default.Save();
-            File.Delete(Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "user.config", SearchOption.AllDirectories)
-                .Where(f => File.ReadAllText(f).Contains("<EvdaRo.RenumDrawings.RDS>")).OrderByDescending(File.GetLastWriteTimeUtc).First());
-            RDS.Default.Reload();
-        }
-
         protected static RenumberingDrawingsForms Open()
         {
             var form = new RenumberingDrawingsForms();

@@ -25,7 +25,7 @@ namespace Tests.WeldApp
 
         protected WeldAppTest()
         {
-            FirstStart();
+            Harness.FirstStart(Settings.Default);
             Dir = Harness.NewModel();
             Form = Start();
         }
@@ -38,19 +38,6 @@ namespace Tests.WeldApp
                     f.Close();
             });
             RenumDrawingComponent.IsLoaded = false;
-        }
-
-        /// <summary>
-        /// Settings as at the very first start: the saved settings file is deleted and every value is back at its
-        /// default, unsaved.
-        /// </summary>
-        static void FirstStart()
-        {
-            Settings.Default.Save();
-            foreach (string f in Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "user.config", SearchOption.AllDirectories)
-                .Where(f => File.ReadAllText(f).Contains("<WeldApp.Properties.Settings>")))
-                File.Delete(f);
-            Settings.Default.Reload();
         }
 
         protected static MainForm Start()
