@@ -79,9 +79,9 @@ namespace WeldApp
 		/// <param name="action">действие</param>
 		protected void WeldRun(int action)
 		{
-			// GetWeldProperties may return null after showing its errors, and that null is passed
-			// on as it is.
-			Global.Runner.Run((WeldAction)action, GetWeldProperties());
+			// GetWeldProperties returns null after showing its errors: the action is not run then.
+			WeldProperties properties = GetWeldProperties();
+			if (properties != null) Global.Runner.Run((WeldAction)action, properties);
 		}
 		
 		// регистрация горячих клавиш
@@ -96,8 +96,8 @@ namespace WeldApp
 			VK_Y = 0x59, VK_Z = 0x5A, VK_1 = 0x31, VK_2 = 0x32, VK_3 = 0x33, VK_4 = 0x34,
 			VK_5 = 0x35;
 			
-			// Ids 0 to 9 map straight to WeldAction values in WndProc. Alt+W uses id 0 rather than
-			// 10 so that it falls under the "< 10" branch. Ids 11 to 16 have their own handlers.
+			// Ids 1 to 10 map straight to WeldAction values in WndProc (the buttons' Tags). Ids 11
+			// to 16 have their own handlers.
 			RegisterHotKey(this.Handle, 1, MOD_NUM, VK_A);
 			RegisterHotKey(this.Handle, 2, MOD_NUM, VK_Q);
 			RegisterHotKey(this.Handle, 3, MOD_NUM, VK_D);
@@ -107,7 +107,7 @@ namespace WeldApp
 			RegisterHotKey(this.Handle, 7, MOD_NUM, VK_J);
 			RegisterHotKey(this.Handle, 8, MOD_NUM, VK_K);
 			RegisterHotKey(this.Handle, 9, MOD_NUM, VK_E);
-			RegisterHotKey(this.Handle, 0, MOD_NUM, VK_W);
+			RegisterHotKey(this.Handle, 10, MOD_NUM, VK_W);
 			RegisterHotKey(this.Handle, 11, MOD_NUM, VK_S); // Return
 			RegisterHotKey(this.Handle, 12, MOD_NUM, VK_1); // Разрез дата
 			RegisterHotKey(this.Handle, 13, MOD_NUM, VK_2); // Разрез монтаж
@@ -121,9 +121,9 @@ namespace WeldApp
 		{
 			if (m.Msg == MSG.WM_HOTKEY)
 			{
-				// Every id below 10 is treated as a weld action. Ids 10 and above only reach the
+				// Every id up to 10 is treated as a weld action. Ids above 10 only reach the
 				// explicit checks below.
-				if ((int)m.WParam < 10) WeldRun((int)m.WParam);
+				if ((int)m.WParam <= 10) WeldRun((int)m.WParam);
 				if ((int)m.WParam == 11) ReturnLine(); // Return
 				if ((int)m.WParam == 12) new DrawWeldSection().Run(DrawWeldSectionType.Data, GetWeldProperties()); // Разрез дата
 				if ((int)m.WParam == 13) new DrawWeldSection().Run(DrawWeldSectionType.Site, GetWeldProperties()); // Разрез монтаж

@@ -280,8 +280,9 @@ namespace WeldApp
 			{
 				Global.Rendering = Global.Rendering == RenderingType.rtUp ? RenderingType.rtDown : RenderingType.rtUp;
 				// Global.Rendering is flipped before the snapshot is taken, so the new side is
-				// passed in. The snapshot may be null if a field is invalid.
-				Global.Runner.CorrectRelatedSym(GetWeldProperties(), true);
+				// passed in. The snapshot is null if a field is invalid, and nothing is flipped then.
+				WeldProperties properties = GetWeldProperties();
+				if (properties != null) Global.Runner.CorrectRelatedSym(properties, true);
 			}
 		}
 

@@ -181,6 +181,10 @@ namespace Tests.WeldApp
             Harness.Pick(Dir, 1101, -100, 150);
             HotKey(12);
             Assert.Equal(new[] { "6", "22" }, Attrs("symbol", "index").Distinct());
+            // Alt+W: break line type 2, as its button draws it.
+            Harness.Pick(Dir, 1101, 100, 0, 0, 0, 50, 20);
+            HotKey(10);
+            Assert.Equal(3, Harness.Objects(Dir, "arc").Length);
         }
 
         void HotKey(int id)

@@ -1,3 +1,5 @@
+using System;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using EvdaRo.DrawWeldPlugins.Utilities;
@@ -9,7 +11,8 @@ namespace Tests.WeldApp
 {
     /// <summary>
     /// The rules WeldApp's jobs rest on: the weld properties snapshot read from the window, and the thickness
-    /// tables shown in and edited through the boxes of the settings panel.
+    /// tables shown in and edited through the boxes of the settings panel; a flip after a bad number, and the angle of a
+    /// row with no inner symbols.
     /// </summary>
     public class RuleTests : WeldAppTest
     {
@@ -68,6 +71,32 @@ namespace Tests.WeldApp
             Assert.Equal(max, Boxes());
             Assert.Equal(max, C<decimal[]>("fld_TableMax"));
             Assert.Equal(20, C<decimal[]>("fld_TableMin")[44]);
+        }
+
+        [Fact]
+        public void AFlipAfterABadNumberShowsOnlyItsMessageAndOnceTheNumberIsMendedTurnsTheLastRow()
+        {
+            Harness.Pick(Dir, 1101, 0, 0, 20, 0, 10, 5);
+            Click("bT1V1");
+            C<TextBox>("tbPropWeldHeight").Text = "abc";
+            const string message = "Высота засечки должна быть вещественным числом";
+            Assert.Equal(new[] { message }, Click("bT1V1"));
+            Assert.Equal(new[] { message }, Click("bReturn"));
+            Assert.Equal(new[] { "180" }, Attrs("symbol", "angle").Distinct());
+            C<TextBox>("tbPropWeldHeight").Text = "2";
+            Assert.Empty(Click("bReturn"));
+            Assert.Equal(new[] { "360" }, Attrs("symbol", "angle").Distinct());
+        }
+
+        [Fact]
+        public void ARowTooShortForInnerSymbolsTakesTheAngleOfItsOwnSlopedLine()
+        {
+            Harness.Pick(Dir, 1101, 0, 0, 30, 30, 0, 30);
+            Click("bT1V1");
+            Harness.Pick(Dir, 1101, 120, 100, 121.8, 97.6, 125, 100);
+            var ends = Drawn("bT1V1");
+            Assert.Equal(2, ends.Length);
+            Assert.All(ends, s => Assert.Equal(Math.Atan2(-2.4, 1.8) * 180 / Math.PI + 180, double.Parse(s.Attribute("angle").Value, CultureInfo.InvariantCulture), 6));
         }
 
         decimal[] Boxes()

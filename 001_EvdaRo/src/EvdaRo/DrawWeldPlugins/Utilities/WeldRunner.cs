@@ -314,18 +314,20 @@ namespace EvdaRo.DrawWeldPlugins.Utilities
 			int Count = this.GetCount(bp, ep);
 			double Length = this.GetLineLength(bp, ep);
 			List<Tekla.Structures.Geometry3d.Point> Points = new List<Tekla.Structures.Geometry3d.Point>(Count);
+			// Symbols sit at Length/(Count+1) spacing, so the two ends plus Count inner points
+			// cut the line into Count+1 equal gaps. Example: Length 100, Step 15 gives Count 5
+			// and a spacing of about 16.67.
+			double PointStep = Length / (Count + 1);
+			short LineType = 0; //0 - Наклонная, 1 - Горизонтальная, 2 - вертикальная
+			if (bp.Y == ep.Y) LineType = 1; else
+				if (bp.X == ep.X) LineType = 2;
+			// The equation is kept for every sloped line, also one with no inner points, because
+			// DrawByLine takes the symbols' angle from it.
+			if (LineType == 0){
+				_EquationLine = new EquationLine(bp, ep);
+				_EquationLine.Calc();
+			}
 			if (Count > 0){
-				// Symbols sit at Length/(Count+1) spacing, so the two ends plus Count inner points
-				// cut the line into Count+1 equal gaps. Example: Length 100, Step 15 gives Count 5
-				// and a spacing of about 16.67.
-				double PointStep = Length / (Count + 1);
-				short LineType = 0; //0 - Наклонная, 1 - Горизонтальная, 2 - вертикальная
-				if (bp.Y == ep.Y) LineType = 1; else
-					if (bp.X == ep.X) LineType = 2;
-				if (LineType == 0){
-					_EquationLine = new EquationLine(bp, ep);
-					_EquationLine.Calc();
-				}
 				for (int i = 0; i < Count; i++){
 					if (LineType == 1){
 						// Horizontal and vertical lines are handled apart from the sloped case,
