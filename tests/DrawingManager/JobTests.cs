@@ -218,6 +218,27 @@ namespace Tests.DrawingManager
         }
 
         [Fact]
+        public void AMultiEditValueThatAnIntColumnCannotHoldShowsTheMessageAndTheWindowStays()
+        {
+            ChangeModel(m => m.Elements("drawing").First().Add(new XElement("user", new XAttribute("name", "sheets"), new XAttribute("value", "3"))));
+            File.WriteAllText(Path.Combine(dir, "ADMColumns.xml"),
+                "<Properties><Property Name=\"sheets\" Caption=\"Листов\" Type=\"int\" Visible=\"true\"/></Properties>");
+            Run((form, dc, dgw) =>
+            {
+                dgw.ClearSelection();
+                Row(dgw, "[A1]").Cells["sheets"].Selected = true;
+                Assert.Equal(new[] { "Введено некорректное значение" }, Harness.Modal(() => Click(dc, "tsbMultiEdit"), f =>
+                {
+                    Harness.Field<TextBox>(f, "tbValue").Text = "x";
+                    f.DialogResult = DialogResult.OK;
+                }));
+                Assert.Equal(3, Row(dgw, "[A1]").Cells["sheets"].Value);
+                Assert.True(form.Visible);
+            });
+            Assert.False(ADMGlobal.IsRunning);
+        }
+
+        [Fact]
         public void OpenPrintAndRefreshGoToTheHostAndTheOpenDrawingIsNotPrinted()
         {
             Run((form, dc, dgw) =>

@@ -137,7 +137,8 @@ namespace EvdaRo.AdvancedDrawingManager.Components
 
         /// <summary>
         /// The same value goes into every selected cell, whatever its column. Values the column
-        /// cannot hold go through the grid's DataError handler.
+        /// cannot hold go through the grid's DataError handler: .NET's grid routes them there
+        /// itself, Mono's lets the column's exception out, so it is handed on here.
         /// </summary>
         private void MultiEdit_Click(object sender, EventArgs e)
         {
@@ -147,7 +148,8 @@ namespace EvdaRo.AdvancedDrawingManager.Components
                 if (form.ShowDialog() == DialogResult.OK)
                 {
                     for (int i = 0; i < dgw.SelectedCells.Count; i++)
-                        dgw.SelectedCells[i].Value = form.Value;
+                        try { dgw.SelectedCells[i].Value = form.Value; }
+                        catch (ArgumentException ex) { dgw_DataError(dgw, new DataGridViewDataErrorEventArgs(ex, dgw.SelectedCells[i].ColumnIndex, dgw.SelectedCells[i].RowIndex, DataGridViewDataErrorContexts.Commit)); }
                 }
             }
 
