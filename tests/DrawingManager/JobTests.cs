@@ -43,6 +43,16 @@ namespace Tests.DrawingManager
         }
 
         /// <summary>
+        /// One user column of that type in ADMColumns.xml, with the value on the first drawing ([A1]).
+        /// </summary>
+        void UserColumn(string name, string caption, string type, string value)
+        {
+            ChangeModel(m => m.Elements("drawing").First().Add(new XElement("user", new XAttribute("name", name), new XAttribute("value", value))));
+            File.WriteAllText(Path.Combine(dir, "ADMColumns.xml"), "<Properties><Property Name=\"" + name + "\" Caption=\"" + caption
+                + "\" Type=\"" + type + "\" Visible=\"true\"/></Properties>");
+        }
+
+        /// <summary>
         /// Starts the manager as the host does and hands body its window, drawing list and grid
         /// once shown; the window is closed afterwards.
         /// </summary>
@@ -97,9 +107,7 @@ namespace Tests.DrawingManager
         [Fact]
         public void OpenListsEveryDrawingWithAUserColumnAndASecondStartReturnsAtOnce()
         {
-            ChangeModel(m => m.Elements("drawing").First().Add(new XElement("user", new XAttribute("name", "zakaz"), new XAttribute("value", "Z-7"))));
-            File.WriteAllText(Path.Combine(dir, "ADMColumns.xml"),
-                "<Properties><Property Name=\"zakaz\" Caption=\"Заказ\" Type=\"string\" Visible=\"true\"/></Properties>");
+            UserColumn("zakaz", "Заказ", "string", "Z-7");
             Run((form, dc, dgw) =>
             {
                 Assert.Equal(Model.Elements("drawing").Select(d => (string)d.Attribute("mark")), Marks(dgw));
@@ -220,9 +228,7 @@ namespace Tests.DrawingManager
         [Fact]
         public void AMultiEditValueThatAnIntColumnCannotHoldShowsTheMessageAndTheWindowStays()
         {
-            ChangeModel(m => m.Elements("drawing").First().Add(new XElement("user", new XAttribute("name", "sheets"), new XAttribute("value", "3"))));
-            File.WriteAllText(Path.Combine(dir, "ADMColumns.xml"),
-                "<Properties><Property Name=\"sheets\" Caption=\"Листов\" Type=\"int\" Visible=\"true\"/></Properties>");
+            UserColumn("sheets", "Листов", "int", "3");
             Run((form, dc, dgw) =>
             {
                 dgw.ClearSelection();
