@@ -314,10 +314,6 @@ namespace EvdaRo.DrawWeldPlugins.Utilities
 			int Count = this.GetCount(bp, ep);
 			double Length = this.GetLineLength(bp, ep);
 			List<Tekla.Structures.Geometry3d.Point> Points = new List<Tekla.Structures.Geometry3d.Point>(Count);
-			// Symbols sit at Length/(Count+1) spacing, so the two ends plus Count inner points
-			// cut the line into Count+1 equal gaps. Example: Length 100, Step 15 gives Count 5
-			// and a spacing of about 16.67.
-			double PointStep = Length / (Count + 1);
 			short LineType = 0; //0 - Наклонная, 1 - Горизонтальная, 2 - вертикальная
 			if (bp.Y == ep.Y) LineType = 1; else
 				if (bp.X == ep.X) LineType = 2;
@@ -328,6 +324,10 @@ namespace EvdaRo.DrawWeldPlugins.Utilities
 				_EquationLine.Calc();
 			}
 			if (Count > 0){
+				// Symbols sit at Length/(Count+1) spacing, so the two ends plus Count inner points
+				// cut the line into Count+1 equal gaps. Example: Length 100, Step 15 gives Count 5
+				// and a spacing of about 16.67.
+				double PointStep = Length / (Count + 1);
 				for (int i = 0; i < Count; i++){
 					if (LineType == 1){
 						// Horizontal and vertical lines are handled apart from the sloped case,
