@@ -146,8 +146,11 @@ namespace Tekla.Structures.Model
         /// <summary>The assembly's parts, main part first (the stand-in has no sub-assemblies).</summary>
         public ModelObjectEnumerator GetHierarchicObjects() { return new ModelObjectEnumerator(Parts()); }
 
-        /// <summary>The assembly's parts: the main part (its first part in the file), then the others.</summary>
-        public ArrayList GetSecondaries() { return new ArrayList(Parts()); }
+        /// <summary>The assembly's main part: its first part in the file.</summary>
+        public ModelObject GetMainPart() { return Parts().FirstOrDefault(); }
+
+        /// <summary>The assembly's parts other than the main part.</summary>
+        public ArrayList GetSecondaries() { return new ArrayList(Parts().Skip(1).ToList()); }
 
         List<ModelObject> Parts()
         {

@@ -58,8 +58,6 @@ namespace Tests.DrawingManager
         /// </summary>
         static void Run(Action<AdvancedDrawingManagerForm, DrawingsControl, DataGridView> body)
         {
-            // Static: a run that failed in ADMGlobal.Init leaves it set, and ADMRun.Run would return at once.
-            ADMGlobal.IsRunning = false;
             ExceptionDispatchInfo error = null;
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -108,6 +106,9 @@ namespace Tests.DrawingManager
         public void OpenListsEveryDrawingWithAUserColumnAndASecondStartReturnsAtOnce()
         {
             UserColumn("zakaz", "Заказ", "string", "Z-7");
+            Harness.NoModel();
+            Assert.ThrowsAny<Exception>(() => ADMRun.Run());
+            Environment.SetEnvironmentVariable("HOST_MODEL", dir);
             Run((form, dc, dgw) =>
             {
                 Assert.Equal(Model.Elements("drawing").Select(d => (string)d.Attribute("mark")), Marks(dgw));
@@ -278,6 +279,17 @@ namespace Tests.DrawingManager
                 Assert.Equal(new[] { "[A1]", "[P3]" }, Marks(dgw));
             });
             Assert.Equal("1009", (string)Model.Element("active").Attribute("drawing"));
+            // Another model, whose assembly A1 has another id.
+            ChangeModel(m =>
+            {
+                m.Elements("assembly").First().SetAttributeValue("id", "150");
+                m.Elements("drawing").First().SetAttributeValue("assembly", "150");
+            });
+            Run((form, dc, dgw) =>
+            {
+                Select(dgw, "[A1]");
+                Assert.Equal("A1", Harness.Field<TreeView>(Harness.Field<AssemblyComponent>(form, "ac"), "tw").Nodes.Cast<TreeNode>().Single().Text);
+            });
         }
 
         [Fact]

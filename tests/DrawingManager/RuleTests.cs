@@ -59,13 +59,20 @@ namespace Tests.DrawingManager
             string dir = Harness.NewModel();
             ADMGlobal.InitTeklaModel(new Model());
             File.WriteAllText(Path.Combine(dir, "ADMColumns.xml"), "<Properties><Property Name=\"Title1\" Caption=\"Подпись\" Type=\"int\" Visible=\"false\"/>"
-                + "<Property Name=\"mass\" Caption=\"Масса\" Type=\"double\" Visible=\"true\"/></Properties>");
+                + "<Property Name=\"mass\" Caption=\"&quot;Масса&quot; &lt;&amp;&gt;\" Type=\"double\" Visible=\"true\"/></Properties>");
             ADMGlobal.InitColumns();
             ADMGlobal.SaveDrawingColumnsInfo();
             ADMGlobal.InitColumns();
             DrawingColumnsInfo title = ADMGlobal.Columns["Title1"], mass = ADMGlobal.Columns["mass"];
             Assert.Equal(new object[] { "Подпись", false, PropertyType.ptString, true }, new object[] { title.Title, title.Visible, title.ColumnType, title.IsSystem });
-            Assert.Equal(new object[] { "Масса", true, PropertyType.ptDouble, false }, new object[] { mass.Title, mass.Visible, mass.ColumnType, mass.IsSystem });
+            Assert.Equal(new object[] { "\"Масса\" <&>", true, PropertyType.ptDouble, false }, new object[] { mass.Title, mass.Visible, mass.ColumnType, mass.IsSystem });
+
+            // A drawing read again (ClearChanges) keeps one value of the user column.
+            var drawings = new Tekla.Structures.Drawing.DrawingHandler().GetDrawings();
+            drawings.MoveNext();
+            var info = new EvdaRo.AdvancedDrawingManager.Utilities.DrawingInfo(drawings.Current);
+            info.ClearChanges();
+            Assert.Equal(new[] { "mass" }, info.dProperties.Keys);
         }
 
         [Fact]

@@ -1,9 +1,13 @@
+using System;
+using System.ComponentModel;
 using System.Linq;
 using System.Xml.Linq;
 using EvdaRo;
+using EvdaRo.AdvancedDrawingManager;
 using EvdaRo.RenumDrawings;
 using Tekla.Structures.Drawing;
 using Xunit;
+using RowList = EvdaRo.AdvancedDrawingManager.Utilities.AssembliesBindingList<EvdaRo.RenumDrawings.DrawingInfo>;
 
 namespace Tests.Renumbering
 {
@@ -67,6 +71,42 @@ namespace Tests.Renumbering
                 Assert.Equal(new[] { "60", "55", "62" }, written);
                 Assert.Equal(new[] { "1", "2", "3" }, new[] { 100, 200, 500 }.Select(id => User(model, id, "DRAW_NUMBER")));
             }
+        }
+
+        [Fact]
+        public void TheRowListFiltersAndSortsWithoutLosingRowsOrTheirOrderAndABadRequestChangesNothing()
+        {
+            DrawingInfo a = new DrawingInfo(1, "a", "X", "[a]", 1, "A"), b = new DrawingInfo(2, "b", "X", "[b]", 2, "W"),
+                c = new DrawingInfo(3, "c", null, "[c]", 3, "A");
+            var list = new RowList { c };
+            list.Clear();
+            list.Add(a); list.Add(b); list.Add(c);
+            Harness.FirstStart(ADM.Default);
+            try
+            {
+                list.RemoveFilter();
+                Assert.Equal(new[] { a, b, c }, list);
+
+                Assert.Throws<NotSupportedException>(() => list.ApplySort("NewNumber", ListSortDirection.Ascending));
+                Assert.ThrowsAny<ArgumentException>(() => list.Filter = "Nothing = 'x'");
+                list.RemoveSort();
+                Assert.True(list.RaiseListChangedEvents);
+                Assert.Null(list.Filter);
+                list.RestoreSort();
+
+                list.ApplySort("Title", ListSortDirection.Descending);
+                Assert.Same(c, list[2]);
+                list.RemoveSort();
+                Assert.Equal(new[] { a, b, c }, list);
+
+                list.Filter = "DrawingType = 'A'";
+                DrawingInfo d = new DrawingInfo(4, "d", "Y", "[d]", 4, "A");
+                list.Add(d);
+                list.Remove(c);
+                list.RemoveFilter();
+                Assert.Equal(new[] { a, b, d }, list);
+            }
+            finally { Harness.FirstStart(ADM.Default); }
         }
     }
 }

@@ -32,8 +32,8 @@ namespace EvdaRo
       if (EvdaRo.AdvancedDrawingManager.ADMGlobal.IsRunning) return true;
       try
       {
-        // The flag is set before initialisation, so a failure partway through still leaves it set
-        // and blocks later runs in this session.
+        // The flag is set before initialisation; a failure partway through clears it again, so a
+        // later run can start the manager.
         EvdaRo.AdvancedDrawingManager.ADMGlobal.IsRunning = true;
         // The model must be set before Init, which needs the drawing handler created here.
         EvdaRo.AdvancedDrawingManager.ADMGlobal.InitTeklaModel(new Model());
@@ -45,8 +45,10 @@ namespace EvdaRo
             f.Show();
         }
       }
-      finally
+      catch
       {
+        EvdaRo.AdvancedDrawingManager.ADMGlobal.IsRunning = false;
+        throw;
       } // try
       // The result is always true, whether the manager was started here or was already running.
       return true;

@@ -470,6 +470,7 @@ namespace EvdaRo.AdvancedDrawingManager
       _DrawingHand = null;
       _Drawings = null;
       _Columns = null;
+      _Assemblies = null;
       // Expects Init to have run; if _GFltr or the dictionaries are null this throws.
       _GFltr.ClearFilter();
       _GFltr = null;

@@ -74,7 +74,10 @@ namespace EvdaRo.AdvancedDrawingManager.Components
                         string PartPos;
                         ModelObject mo;
                         TreeNode ctn;
-                        foreach (object o in ass.GetSecondaries())
+                        // The main part is not among the secondaries, so it is listed first.
+                        System.Collections.ArrayList parts = ass.GetSecondaries();
+                        parts.Insert(0, ass.GetMainPart());
+                        foreach (object o in parts)
                         {
                             mo = (ModelObject)o;
                             PartPos = "";

@@ -15,6 +15,11 @@ namespace EvdaRo.AdvancedDrawingManager.Utilities
     /// </summary>
     public class AssembliesBindingList<T> : BindingList<T>, IBindingListView
     {
+        public AssembliesBindingList()
+        {
+            ListChanged += FilteredListView_ListChanged;
+        }
+
         protected override bool SupportsSearchingCore { get { return true; } }
 
         protected override int FindCore(PropertyDescriptor prop, object key)
@@ -25,21 +30,18 @@ namespace EvdaRo.AdvancedDrawingManager.Utilities
 
         /// <summary>
         /// Linear scan from startIndex using Equals on each item's property value. A null key
-        /// always gives -1.
+        /// finds the first item whose value is null.
         /// </summary>
         protected int FindCore(int startIndex, PropertyDescriptor prop, object key)
         {
             PropertyInfo propInfo = typeof(T).GetProperty(prop.Name);
 
-            if (key != null)
+            T item;
+            for (int i = startIndex; i < Count; ++i)
             {
-                T item;
-                for (int i = startIndex; i < Count; ++i)
-                {
-                    item = Items[i];
-                    if (propInfo.GetValue(item, null).Equals(key))
-                        return i;
-                }
+                item = Items[i];
+                if (Equals(propInfo.GetValue(item, null), key))
+                    return i;
             }
             return -1;
         }
@@ -103,22 +105,22 @@ namespace EvdaRo.AdvancedDrawingManager.Utilities
 
         /// <summary>
         /// Sorts only the property values, then moves items so their values follow that order. The
-        /// chosen field and direction are saved to settings on every call. List events stay off
-        /// during the swaps, and one Reset is raised at the end.
+        /// chosen field and direction are saved to settings on every call that can sort. List
+        /// events stay off during the swaps, and one Reset is raised at the end.
         /// </summary>
         protected override void ApplySortCore(PropertyDescriptor prop, ListSortDirection direction)
         {
-            RaiseListChangedEvents = false;
-            sortedList = new ArrayList();
-
-            ADM.Default.SortField = prop.Name;
-            ADM.Default.Asc = direction == ListSortDirection.Ascending;
-            ADM.Default.Save();
-
             Type InterfaceType = prop.PropertyType.GetInterface("IComparable");
 
             if (InterfaceType != null)
             {
+                RaiseListChangedEvents = false;
+                sortedList = new ArrayList();
+
+                ADM.Default.SortField = prop.Name;
+                ADM.Default.Asc = direction == ListSortDirection.Ascending;
+                ADM.Default.Save();
+
                 sortPropertyValue = prop;
                 sortDirectionValue = direction;
                 // Keeps the order before the sort so that RemoveSortCore can rebuild it.
@@ -171,25 +173,24 @@ namespace EvdaRo.AdvancedDrawingManager.Utilities
 
 
         /// <summary>
-        /// Puts items back in their saved order by looking up each one's sort-property value. Saved
-        /// items that are no longer in the list are dropped from the saved order. Does nothing if
-        /// no sort was ever applied.
+        /// Puts items back in their saved order by looking up each saved item. Saved items that are
+        /// no longer in the list are dropped from the saved order. Does nothing if no sort was ever
+        /// applied.
         /// </summary>
         protected override void RemoveSortCore()
         {
             int position = 0;
-            RaiseListChangedEvents = false;
 
             if(unsortedItems != null)
             {
+                RaiseListChangedEvents = false;
                 object temp;
                 int i = 0;
 
                 while(i < unsortedItems.Count)
                 {
-                    // The lookup always starts at 0, so with duplicate values the first item
-                    // holding that value is the one moved.
-                    position = Find(0, SortPropertyCore.Name, unsortedItems[i].GetType().GetProperty(SortPropertyCore.Name).GetValue(unsortedItems[i], null));
+                    // The item itself is looked up, so items with equal values keep their order.
+                    position = IndexOf((T)unsortedItems[i]);
                     if (position >= 0 && position != i)
                     {
                         temp = this[i];
@@ -206,6 +207,8 @@ namespace EvdaRo.AdvancedDrawingManager.Utilities
                    
                 }
 
+                isSortedValue = false;
+                sortPropertyValue = null;
                 RaiseListChangedEvents = true;
                 OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1));
             }
@@ -255,7 +258,7 @@ namespace EvdaRo.AdvancedDrawingManager.Utilities
 
         public bool SupportsFiltering { get { return true; } }
 
-        string filterValue = "";
+        string filterValue = null;
         object filterCompareValue;
         string filterPropertyNameValue;
 
@@ -282,13 +285,12 @@ namespace EvdaRo.AdvancedDrawingManager.Utilities
 
                 if(filterValue != value)
                 {
-                    RaiseListChangedEvents = false;
-
                     if(value == null)
                     {
+                        RaiseListChangedEvents = false;
                         base.ClearItems();
                         foreach (var item in unfilteredListValue)
-                            base.Items.Add(item);
+                            base.Add(item);
 
                         filterValue = value;
                     }
@@ -302,13 +304,18 @@ namespace EvdaRo.AdvancedDrawingManager.Utilities
                         else if (Regex.Matches(value, @"[?[\w ]+]? ?[=] ?'?[\w|/: ]+'?", RegexOptions.Singleline).Count == 1 && value != "")
                         {
 
+                            // A filter that names no property or a value that cannot be converted
+                            // throws here and leaves the filter and the items as they were.
+                            string oldFilter = filterValue;
+                            filterValue = value;
+                            try { GetFilterParts(); }
+                            catch { filterValue = oldFilter; throw; }
+                            RaiseListChangedEvents = false;
                             // The current items become the unfiltered set. Filtering while another
                             // filter is active saves the already-filtered items, so clearing with
                             // null restores only those.
                             unfilteredListValue.Clear();
                             unfilteredListValue.AddRange(this.Items);
-                            filterValue = value;
-                            GetFilterParts();
                             ApplyFilter();
                         }
                         else if (Regex.Matches(value, @"[?[\w ]+]? ?[=] ?'?[\w|/: ]+'?", RegexOptions.Singleline).Count > 1)
@@ -330,14 +337,25 @@ namespace EvdaRo.AdvancedDrawingManager.Utilities
         }
 
 
+        /// <summary>
+        /// Rows added while a filter is active also join the unfiltered set, so clearing the filter
+        /// keeps them.
+        /// </summary>
         void FilteredListView_ListChanged(object sender, ListChangedEventArgs e)
         {
-            MessageBox.Show(RaiseListChangedEvents.ToString());
             if (e.ListChangedType == ListChangedType.ItemAdded)
                 unfilteredListValue.Add((T)base[e.NewIndex]);
+        }
 
-            if (e.ListChangedType == ListChangedType.ItemDeleted)
-                unfilteredListValue.RemoveAt(e.NewIndex);
+        /// <summary>
+        /// A removed row also leaves the unfiltered set, so clearing the filter does not bring it
+        /// back. The list's index of a filtered row is not its index there, so the row itself is
+        /// removed.
+        /// </summary>
+        protected override void RemoveItem(int index)
+        {
+            unfilteredListValue.Remove(this[index]);
+            base.RemoveItem(index);
         }
 
 
@@ -398,7 +416,7 @@ namespace EvdaRo.AdvancedDrawingManager.Utilities
                 }
                 catch (NotSupportedException)
                 {
-                    throw new ArgumentException("Specified filter value " + FilterCompare + " can not be converted from string..."+
+                    throw new ArgumentException("Specified filter value " + filterParts[1] + " can not be converted from string..."+
                         "Implement a type converter for " + prop.PropertyType.ToString());
                 }
             }

@@ -99,13 +99,12 @@ namespace EvdaRo.AdvancedDrawingManager.Utilities
 
 
         /// <summary>
-        /// Values are written without XML escaping, so they must not contain quotes, '&lt;' or
-        /// '&amp;'.
+        /// Values are XML-escaped, so a field name or mark may hold quotes, '&lt;' or '&amp;'.
         /// </summary>
         public string GetXMLPart()
         {
             return string.Format("<ColorsInfo DrawingType=\"{0}\" Mark=\"{1}\" FieldName=\"{2}\" CellColor=\"{3}\"/>", 
-                                DrawingType, Mark, FieldName, CellColor.Name);
+                                System.Security.SecurityElement.Escape(DrawingType), System.Security.SecurityElement.Escape(Mark), System.Security.SecurityElement.Escape(FieldName), CellColor.Name);
         }
 
     }

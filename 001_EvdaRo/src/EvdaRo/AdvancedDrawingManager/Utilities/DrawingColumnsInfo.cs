@@ -281,13 +281,13 @@ namespace EvdaRo.AdvancedDrawingManager.Utilities
 
         /// <summary>
         /// Writes what the XmlNode constructor reads. IsSystem and BackgroundColor are written but
-        /// ignored when read back. Values are not XML-escaped, and bool.ToString gives
+        /// ignored when read back. Name and caption are XML-escaped, and bool.ToString gives
         /// "True"/"False", which Convert.ToBoolean accepts.
         /// </summary>
         public virtual string GetXmlStr()
         {
             string result = "<Property Name =\"{0}\" Caption =\"{1}\" IsSystem=\"{2}\" Type=\"{3}\" Visible=\"{4}\" BackgroundColor =\"Red\"></Property>";
-            result = string.Format(result, Name, Title, IsSystem.ToString(), GetTypeStr(), Visible.ToString());
+            result = string.Format(result, System.Security.SecurityElement.Escape(Name), System.Security.SecurityElement.Escape(Title), IsSystem.ToString(), GetTypeStr(), Visible.ToString());
             return result;
 
         }

@@ -440,7 +440,10 @@ namespace EvdaRo.AdvancedDrawingManager.Utilities
 
 			// Only non-system columns become custom properties. Each is keyed by FieldName and
 			// read from the drawing by Name. A missing string reads as "", and a missing int or
-			// double reads as null.
+			// double reads as null. A second Load reads them again from an empty start.
+			_sProperties.Clear();
+			_iProperties.Clear();
+			_dProperties.Clear();
 			foreach (KeyValuePair<string, DrawingColumnsInfo> col in ADMGlobal.Columns)
 			{
 				if (!col.Value.IsSystem)
@@ -528,8 +531,8 @@ namespace EvdaRo.AdvancedDrawingManager.Utilities
 
 			if (_NewNumber != null)
 			{
-				// The number is stored as text under "list".
-				_Drawing.SetUserProperty("list", _NewNumber.ToString());
+				// The number is stored as an int under "list", the type Load reads.
+				_Drawing.SetUserProperty("list", (int)_NewNumber);
 
 				if (DrawingType == DrawingTypeEnum.dtAssemblyDrawing && CopyNumberInAssembly == true)
 				{
