@@ -29,10 +29,12 @@ namespace WeldApp.Controls
                 base.OnDrawItem(e);
                 return;
             }
-            // Items that are not CboItem keep the default look instead of being drawn here.
+            // Items that are not CboItem get the background and their text, as without owner drawing.
             var item = Items[e.Index] as CboItem;
             if (item == null)
             {
+                e.DrawBackground();
+                e.Graphics.DrawString(GetItemText(Items[e.Index]), e.Font, Brushes.Black, e.Bounds);
                 base.OnDrawItem(e);
                 return;
             }

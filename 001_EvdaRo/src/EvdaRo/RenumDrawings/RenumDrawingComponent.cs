@@ -210,6 +210,7 @@ namespace EvdaRo.RenumDrawings
             {
                 MessageBox.Show("Для применения настроек необходимо переоткрыть приложение");
             }
+            f.Dispose();
         }
 
         #endregion

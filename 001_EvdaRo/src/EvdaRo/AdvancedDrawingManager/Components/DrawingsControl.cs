@@ -73,12 +73,13 @@ namespace EvdaRo.AdvancedDrawingManager.Components
         private void dgw_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
         {
             // Rows whose data row is Modified are drawn bold, which marks unsaved edits until save
-            // or reject resets the row state.
+            // or reject resets the row state. A font is made only when the row's weight changes.
+            Font font = dgw.Rows[e.RowIndex].DefaultCellStyle.Font;
             if ((dgw.Rows[e.RowIndex].DataBoundItem as DataRowView).Row.RowState == DataRowState.Modified)
             {
-                dgw.Rows[e.RowIndex].DefaultCellStyle.Font = new Font(dgw.Font, FontStyle.Bold);
+                if (font == null || !font.Bold) dgw.Rows[e.RowIndex].DefaultCellStyle.Font = new Font(dgw.Font, FontStyle.Bold);
             }
-            else dgw.Rows[e.RowIndex].DefaultCellStyle.Font = new Font(dgw.Font, FontStyle.Regular);
+            else if (font == null || font.Bold) dgw.Rows[e.RowIndex].DefaultCellStyle.Font = new Font(dgw.Font, FontStyle.Regular);
 
 
         }
@@ -122,6 +123,7 @@ namespace EvdaRo.AdvancedDrawingManager.Components
         {
             ColumnsSettingscs form = new ColumnsSettingscs();
             if (form.ShowDialog() == DialogResult.OK) ADMGlobal.SetupGridColumn(dgw);
+            form.Dispose();
         }
 
         private void dgw_DataError(object sender, DataGridViewDataErrorEventArgs e)
@@ -151,6 +153,7 @@ namespace EvdaRo.AdvancedDrawingManager.Components
                         try { dgw.SelectedCells[i].Value = form.Value; }
                         catch (ArgumentException ex) { dgw_DataError(dgw, new DataGridViewDataErrorEventArgs(ex, dgw.SelectedCells[i].ColumnIndex, dgw.SelectedCells[i].RowIndex, DataGridViewDataErrorContexts.Commit)); }
                 }
+                form.Dispose();
             }
 
         }
@@ -247,6 +250,7 @@ namespace EvdaRo.AdvancedDrawingManager.Components
 
                     }
                 }
+                form.Dispose();
             }
         }
 

@@ -145,6 +145,7 @@ namespace EvdaRo.AdvancedDrawingManager.Components
             {
                 cbLoadFileName.SelectedIndex = cbLoadFileName.Items.Add(new DrawingFilterFileInfo(ofd.FileName));
             }
+            ofd.Dispose();
         }
 
         private void bPathSave_Click(object sender, EventArgs e)
@@ -158,6 +159,7 @@ namespace EvdaRo.AdvancedDrawingManager.Components
             {
                 cbSaveFileName.SelectedIndex = cbSaveFileName.Items.Add(new DrawingFilterFileInfo(sfd.FileName));
             }
+            sfd.Dispose();
         }
     }
 }

@@ -52,7 +52,7 @@ namespace EvdaRo.AdvancedDrawingManager.Utilities
 		/// </summary>
 		public string GetXMLString()
 		{
-			return string.Format("<FilterParams DrawingType=\"{0}\" Mark=\"{1}\"></FilterParams>", _DrawingType, _Mark);
+			return string.Format("<FilterParams DrawingType=\"{0}\" Mark=\"{1}\"></FilterParams>", System.Security.SecurityElement.Escape(_DrawingType), System.Security.SecurityElement.Escape(_Mark));
 		}
 
 		#endregion

@@ -258,7 +258,7 @@ namespace EvdaRo.DrawWeldPlugins.Utilities
 			case WeldAction.waT2V1:
 				return 2;
 			case WeldAction.waT2V2:
-				return 0.75;
+				return 1.5;
 			case WeldAction.waT2V3:
 				return 2;
 			case WeldAction.waT2V4:
