@@ -80,10 +80,10 @@ namespace Tests.AutoWelding
             Assert.Equal("5", Parse(402)[0].Mark);
             x_AutoWeldParams.AutoSizeText = 5;
             Assert.Equal("8", Parse(402)[0].Mark);
-            // The thicker part's kind not ticked: no size at all.
+            // The thicker part's kind not ticked: the model's size stays.
             x_AutoWeldParams.TableType = x_TableType.tMax;
             x_AutoWeldParams.ProfileList.Clear();
-            Assert.Equal("", Parse(402)[0].Mark);
+            Assert.Equal("5", Parse(402)[0].Mark);
         }
 
         [Fact]
@@ -163,6 +163,8 @@ namespace Tests.AutoWelding
             Assert.Equal("5 0 0", S(x_Math.Intersection.SegmentAndSegment(new LineSegment(new Point(0, 0, 0), new Point(10, 0, 0)), across).Point1));
             Assert.Null(x_Math.Intersection.SegmentAndSegment(new LineSegment(new Point(0, 0, 0), new Point(4, 0, 0)), across));
             Assert.Null(x_Math.Intersection.SegmentAndSegment(new LineSegment(new Point(0, 0, 0), new Point(0, 10, 0)), across));
+            // Parallel lines do not meet.
+            Assert.Null(x_Math.Intersection.LineAndVector(new Line(new Point(0, 5, 0), new Vector(1, 0, 0)), new Vector(2, 0, 0)));
         }
 
         [Fact]
@@ -176,6 +178,10 @@ namespace Tests.AutoWelding
             Assert.Null(x_Algorithm.PointList.NearestPoint(list, a, 2.0));
             Assert.Equal("5 0 0", S(x_Algorithm.PointList.NearestPoint(list, a, new Point(2.04, 0, 0))));
             Assert.Equal("40 0 0", S(x_Algorithm.PointList.NearestPoint(new ArrayList { new Point(-1, 0, 0), new Point(40, 0, 0) }, a, new Vector(1, 0, 0))));
+            // Coincident points have no extreme pair.
+            Point p1, p2;
+            x_Algorithm.PointList.ExtremePoints(new System.Collections.Generic.List<Point> { a, new Point(0, 0, 0) }, out p1, out p2);
+            Assert.True(p1 == null && p2 == null);
         }
     }
 }

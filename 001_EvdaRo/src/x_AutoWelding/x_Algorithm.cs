@@ -296,7 +296,7 @@ namespace x_AutoWelding
             public static void ExtremePoints(List<Point> pointList, out Point p1, out Point p2)
             {
                 p1 = x_Algorithm.PointList.FindeRemotePoint(pointList, pointList[0]);
-                p2 = x_Algorithm.PointList.FindeRemotePoint(pointList, p1);
+                p2 = p1 == null ? null : x_Algorithm.PointList.FindeRemotePoint(pointList, p1);
             }
 
             public static Point FindeNearestPointToLine(List<Point> list, Line line)

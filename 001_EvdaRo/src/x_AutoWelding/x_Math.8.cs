@@ -21,7 +21,7 @@ namespace x_AutoWelding
             public static Point LineAndLine(Line line1, Line line2)
             {
                 LineSegment result = Tekla.Structures.Geometry3d.Intersection.LineToLine(line1, line2);
-                return result.Point1;
+                return result == null ? null : result.Point1;
             }
             /// <summary>
             /// The vector is treated as a line through the global origin.

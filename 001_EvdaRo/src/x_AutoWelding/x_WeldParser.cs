@@ -336,10 +336,10 @@ namespace x_AutoWelding
 		/// <returns></returns>
 		void CalcAutoSize(BaseWeld weld, out string mark1, out string mark2)
 		{
-			// Both outputs start empty. An early return therefore leaves an empty size in the
-			// mark, not the model size.
-			mark1 = "";
-			mark2 = "";
+			// Both outputs start as the model sizes. An early return therefore leaves the model
+			// size in the mark.
+			mark1 = weld.SizeAbove.ToString();
+			mark2 = weld.SizeBelow.ToString();
 
 			Part commonPart1 = weld.MainObject as Part;
 			Part commonPart2 = weld.SecondaryObject as Part;
