@@ -74,11 +74,11 @@ namespace Tests.Tables
         public void ColWidthsGoToRowsWhoseSpansMatchTheColsOtherCellsTakeTheWidthAboveAndHeightsComeFromTheRowOrASameSpanCell()
         {
             var table = Load(@"<col width=30><col width=20><col width=50>
-<tr height=10><td colspan=2>a</td><td>b</td></tr>
+<tr height=10><td colspan=2>a</td><td>b&amp;c</td></tr>
 <tr height=10><td>c</td><td width=7>d</td></tr>
 <tr height=12><td rowspan=2 height=30>e</td><td>f</td><td rowspan=2>g</td></tr>
 <tr height=12><td>h</td></tr>");
-            Assert.Equal("a 50x10 b 50x10 | c 50x10 d 7x10 | e 30x30 f 20x12 g 50x30 | h 0x12", Sizes(table));
+            Assert.Equal("a 50x10 b&c 50x10 | c 50x10 d 7x10 | e 30x30 f 20x12 g 50x30 | h 0x12", Sizes(table));
         }
 
         [Fact]
@@ -100,6 +100,15 @@ namespace Tests.Tables
             Assert.All(lines, l => Assert.Equal("Blue", l.Attribute("color").Value));
             Assert.Equal(new[] { "10 0 0-110 0 0", "10 0 0-10 -30 0", "110 0 0-110 -30 0", "10 -30 0-110 -30 0" },
                 lines.Skip(8).Take(4).Select(l => l.Attribute("start").Value + "-" + l.Attribute("end").Value));
+
+            // Drawn again, the table goes to the new pick; a table loaded into it after a draw is drawn too.
+            Harness.Pick(dir, 1101, 10, -100);
+            Assert.Empty(Harness.Modal(() => table.DrawInDrawing()));
+            Host.CopyTable("<col width=40><tr height=10><td>Qty</td></tr>");
+            Assert.True(table.LoadFromClipboard());
+            Harness.Pick(dir, 1101, 0, 0);
+            Assert.Empty(Harness.Modal(() => table.DrawInDrawing()));
+            Assert.EndsWith("| Pos 60 -110 0 | Name of the part 210 -110 0 | P1 60 -135 0 | PL10 150 -127.5 0 | 2 250 -127.5 0 | PL20 150 -142.5 0 | 1 250 -142.5 0 | Qty 20 -5 0", Texts(dir));
 
             Harness.NoModel();
             Assert.Equal(new[] { "Соединение с Tekla Structures не установлено" }, Harness.Modal(() => table.DrawInDrawing()));
@@ -129,7 +138,7 @@ namespace Tests.Tables
         {
             string dir = Harness.NewModel();
             string words = string.Join(" ", Enumerable.Range(0, 80).Select(i => "word" + i.ToString("D3")));
-            var table = Load("<col width=60><col width=300><tr height=40><td>one two three four five six seven</td><td>" + words + "</td></tr>");
+            var table = Load("<col width=60><col width=300><tr height=40><td>one two three\r\nfour five six seven</td><td>" + words + "</td></tr>");
             Harness.Pick(dir, 1101, 0, 0);
             Assert.Empty(Harness.Modal(() => table.DrawInDrawing()));
 
@@ -149,6 +158,11 @@ namespace Tests.Tables
                 Assert.Equal(59.5, Harness.Pt(t)[0] - width / 2, 3);
                 Assert.True(width <= 300.5);
             }
+
+            // A starting size off the 0.25 steps stops shrinking at 1 too, for text that never fits.
+            Cell.MinFont = 10.1;
+            new Cell("one two", null, null, 1, 1).SetupTextHeight(true);
+            Assert.Equal(0.85, Cell.MinFont, 6);
         }
     }
 }

@@ -327,9 +327,9 @@ namespace TSDTable
                 l.Attributes.Line.Type = LineTypes.SolidLine;
                 l.Attributes.Line.Color = _DColor;
                 _Lines.Add(l);
-                // Existing line breaks are removed so that SetupTextHeight alone decides the
+                // Existing line breaks become spaces so that SetupTextHeight alone decides the
                 // wrapping with its own "\r\n".
-                Text = Text.Replace("\r\n", "");
+                Text = Text.Replace("\r\n", " ");
                 // With no font name set, the Tekla default is used, so GDI measures the same face
                 // that is drawn.
                 if (_FontName == "") _FontName = _TextAttribs.Font.Name;
@@ -363,9 +363,10 @@ namespace TSDTable
                 // the unwrapped text S.
                 System.Drawing.Font f = new System.Drawing.Font(_FontName, (float)_MinFont, _RSFontStyle);
                 SizeF sizef = Global.Graphics.MeasureString(CheckText, f);
-                // && binds tighter: it stops at MinFont 1 whatever the fit, or when the text fits
-                // both ways. Starting from 20, size 1 is reached after 76 steps.
-                if (MinFont == 1 || sizef.Height < Height && sizef.Width < Width)
+                f.Dispose();
+                // && binds tighter: it stops at MinFont 1 or below whatever the fit, or when the text
+                // fits both ways. Starting from 20, size 1 is reached after 76 steps.
+                if (MinFont <= 1 || sizef.Height < Height && sizef.Width < Width)
                 {
                     isok = true;
                     S = CheckText;

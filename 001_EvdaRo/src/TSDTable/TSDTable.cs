@@ -105,7 +105,7 @@ namespace TSDTable
                     {
                         if (cellnode.Name.ToLower() == "td" || cellnode.Name.ToLower() == "th")
                         {
-                            var cell = new Cell(cellnode.InnerText, row);
+                            var cell = new Cell(HtmlEntity.DeEntitize(cellnode.InnerText), row);
                             row.Cells.Add(cell);
                             foreach (var attr in cellnode.Attributes)
                             {
@@ -179,10 +179,12 @@ namespace TSDTable
 
         protected void CalcCoords()
         {
-            // Coordinates are computed only once per instance, so a later call with another start
-            // point keeps the first layout.
+            // A cell with a point counts as placed, so the points of an earlier layout are cleared
+            // and each call lays the rows out again from the start point.
             if (_IsCalc)
-                return;
+                foreach (var row in _Rows)
+                    foreach (var cell in row.Cells)
+                        cell.Point = null;
             _IsCalc = true;
             Point start = new Point(_StartPoint.X, _StartPoint.Y);
             if (_Rows.Count > 0)

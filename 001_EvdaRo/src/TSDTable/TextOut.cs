@@ -237,6 +237,7 @@ namespace TSDTable
                     }
                 }
             }
+            font.Dispose();
         }
 
         /// <summary>
@@ -307,6 +308,7 @@ namespace TSDTable
                 text.Insert();
                 posY -= size.Height + _FontInterval;
             }
+            font.Dispose();
         }
         
     }
