@@ -136,7 +136,7 @@ namespace Tests.WeldApp
             Assert.Equal(new[] { "Pos 60 10 0", "Qty 135 10 0" }, Harness.Objects(Dir, "text").Select(t => t.Attribute("text").Value + " " + t.Attribute("point").Value));
             Assert.Equal(new[] { "Blue" }, Attrs("line", "color").Distinct());
 
-            // The table lays itself out once: loaded again for the second drawing, 75 wide.
+            // Loaded again and drawn by two points, 75 wide.
             Click("bLoadFromClipboard");
             Harness.Pick(Dir, 1101, 10, -50, 85, 0);
             Assert.Empty(Click("bDrawiInDrawingBy2Point"));
