@@ -34,10 +34,7 @@ namespace x_AutoWelding
             if (drawing == null)
                 return "";
 
-            List<TSM.Assembly> listAssembly = new List<TSM.Assembly>();
-
-            DrawingObjectEnumerator doEnumSelect = null;
-            doEnumSelect = drawingHandler.GetDrawingObjectSelector().GetSelected();
+            DrawingObjectEnumerator doEnumSelect = drawingHandler.GetDrawingObjectSelector().GetSelected();
 
             // With nothing selected, every view on the sheet is cleared instead of only the
             // selection.

@@ -326,12 +326,10 @@ namespace x_AutoWelding
             List<Solid>  solidList = assemly.GetSolidList();
             foreach (x_Weld weld in visibleWeldList)
             {
-                x_Weld weldCopy = weld;
-
                 // The test point is moved 2 units outward, and 1 unit more along Dir1 for butt
                 // welds, so the ray does not start inside the welded parts.
-                Point p1   = x_Math.Translate.PointNew(weldCopy.MiddlePoint, weldCopy.DirOut, 2);
-                if(weldCopy.PartPos == x_Weld.RelativePosition.Butt) x_Math.Translate.Point(p1, weldCopy.Dir1, 1.0);
+                Point p1   = x_Math.Translate.PointNew(weld.MiddlePoint, weld.DirOut, 2);
+                if(weld.PartPos == x_Weld.RelativePosition.Butt) x_Math.Translate.Point(p1, weld.Dir1, 1.0);
                 
                 Point p2   = new Point(p1.X, p1.Y, view.Ref.RestrictionBox.MaxPoint.Z);
                 // Counts parts between the point and the top of the view box, stopping at 2: 0
@@ -339,17 +337,17 @@ namespace x_AutoWelding
                 int count = CalcHideParts(solidList, p1, p2, 2);
                 if (count == 0)
                 {
-                    weldCopy.InsertLine_Visible(view);
+                    weld.InsertLine_Visible(view);
                     continue;
                 }
                 if (count == 1)
                 {
-                    weldCopy.InsertLine_Invisible(view);
+                    weld.InsertLine_Invisible(view);
                     continue;
                 }
                 //count == 2
-                Vector side = x_New.Vector(weldCopy.StartPoint, weldCopy.EndPoint);
-                double length = Distance.PointToPoint(weldCopy.StartPoint, weldCopy.EndPoint);
+                Vector side = x_New.Vector(weld.StartPoint, weld.EndPoint);
+                double length = Distance.PointToPoint(weld.StartPoint, weld.EndPoint);
 
                 // When two parts are in front, the test is repeated a quarter of the length along
                 // the weld; if two are still hit, the weld is not drawn.
@@ -358,12 +356,12 @@ namespace x_AutoWelding
                 count = CalcHideParts(solidList, p1, p2, 2);
                 if (count == 0)
                 {
-                    weldCopy.InsertLine_Visible(view);
+                    weld.InsertLine_Visible(view);
                     continue;
                 }
                 if (count == 1)
                 {
-                    weldCopy.InsertLine_Invisible(view);
+                    weld.InsertLine_Invisible(view);
                     continue;
                 }
                 //count == 2
@@ -372,17 +370,15 @@ namespace x_AutoWelding
 
             foreach (x_Weld weld in hiddenWeldList)
             {
-                x_Weld weldCopy = weld;
-
-                Point p1   = x_Math.Translate.PointNew(weldCopy.MiddlePoint, weldCopy.DirOut, 2);
+                Point p1   = x_Math.Translate.PointNew(weld.MiddlePoint, weld.DirOut, 2);
                 // The test starts from the weld end nearest the viewer.
-                p1.Z = Math.Max(weldCopy.StartPoint.Z, weldCopy.EndPoint.Z);
+                p1.Z = Math.Max(weld.StartPoint.Z, weld.EndPoint.Z);
                 Point p2   = new Point(p1.X, p1.Y, view.Ref.RestrictionBox.MaxPoint.Z);
                 // A triangle is drawn only when no part lies in front of it.
                 int count = CalcHideParts(solidList, p1, p2, 1);
                 if (count == 0)
                 {
-                    weldCopy.InsertTriangle(view);
+                    weld.InsertTriangle(view);
                     continue;
                 }
                 continue;
@@ -413,34 +409,31 @@ namespace x_AutoWelding
             }
             foreach (x_WeldArea area in areaList)
             {
-                x_WeldArea  areaCopy = area;
-                resultList.Add(areaCopy.Weld);
+                resultList.Add(area.Weld);
             }
 
             // ищем пересечения линий букв и знаков с линиями сварки
             double distance = (EvdaRo.DrawWeldPlugins.Utilities.x_AutoWeldParams.ShopWidth + 4) * view.Ref.Attributes.Scale;
             foreach (x_Weld w in resultList)
             {
-                x_Weld weldCopy = w;
-
                 int width = 0;
                 // Marks shorter than 3 characters get 2 extra units of width, so a 2-character
                 // mark is treated as 4 wide at scale 1.
-                if (weldCopy.Mark.Length < 3) width = 2;
-                double markWidth  = (width + weldCopy.Mark.Length) * view.Ref.Attributes.Scale;
+                if (w.Mark.Length < 3) width = 2;
+                double markWidth  = (width + w.Mark.Length) * view.Ref.Attributes.Scale;
 
-                Point p1    = new Point(weldCopy.StartPoint.X, weldCopy.StartPoint.Y, 0);
-                Point p2    = new Point(weldCopy.EndPoint.X, weldCopy.EndPoint.Y, 0);
+                Point p1    = new Point(w.StartPoint.X, w.StartPoint.Y, 0);
+                Point p2    = new Point(w.EndPoint.X, w.EndPoint.Y, 0);
                 Point pos   = x_Math.Middel.Point(p1, p2);
                 Point textPoint = x_New.Point(pos);
 
                 double sideLength  = Distance.PointToPoint(p1, p2);
                 double halfSide    = sideLength * 0.25;
-                Vector dirOut = new Vector(weldCopy.DirOut.X, weldCopy.DirOut.Y, 0);
+                Vector dirOut = new Vector(w.DirOut.X, w.DirOut.Y, 0);
                 Vector side   = x_New.Vector(p1, p2);
                 // When DirOut is along the screen normal it has no in-plane part, so Dir2 is used
                 // as the offset direction.
-                if(dirOut.X == 0 && dirOut.Y == 0) dirOut = new Vector(weldCopy.Dir2.X, weldCopy.Dir2.Y, 0);
+                if(dirOut.X == 0 && dirOut.Y == 0) dirOut = new Vector(w.Dir2.X, w.Dir2.Y, 0);
 
                 LineSegment line = new LineSegment();
                 line.Point1 = x_Math.Translate.PointNew(pos, side, markWidth * 0.5);
@@ -448,16 +441,15 @@ namespace x_AutoWelding
                 x_Math.Translate.Segment(line, dirOut, distance);
                 foreach (x_WeldArea area in areaList)
                 {
-                    x_WeldArea  areaCopy = area;
-                    if (areaCopy.IntersectionSegment(line))
+                    if (area.IntersectionSegment(line))
                     {
                         // Try the label a quarter of the weld length to one side, then to the
                         // other; it moves only to a side that is clear.
                         LineSegment line2 = x_Math.Translate.SegmentNew(line, side, halfSide);
-                        if (areaCopy.IntersectionSegment(line2))
+                        if (area.IntersectionSegment(line2))
                         {
                             LineSegment line3 = x_Math.Translate.SegmentNew(line, side, -halfSide);
-                            if (!areaCopy.IntersectionSegment(line3))
+                            if (!area.IntersectionSegment(line3))
                             {
                                 x_Math.Translate.Point(pos, side, -halfSide);
                                 break;
@@ -475,7 +467,7 @@ namespace x_AutoWelding
                 if (x_Math.Compare.Points(pos, textPoint))
                     if (sideLength / markWidth > 4) x_Math.Translate.Point(pos, side, markWidth);
 
-                weldCopy.TextPoint = x_New.Point(pos);
+                w.TextPoint = x_New.Point(pos);
             }
     
             return resultList;
@@ -535,24 +527,22 @@ namespace x_AutoWelding
                 vertUp.Z = 1;
                 vertDown.Z = -1;
                 x_AABB box = new x_AABB(vertDown, vertUp, weld.MiddlePoint.Z, weld);
-                bool b = true;
+                bool addBox = true;
                 foreach (x_AABB b1 in booxList)
                 {
-                    x_AABB b2 = b1;
-                    if (box.IsCollide(b2))
+                    if (box.IsCollide(b1))
                     {
-                        if (box.Z > b2.Z) b2.Copy(box);
-                        b = false;
+                        if (box.Z > b1.Z) b1.Copy(box);
+                        addBox = false;
                         break;
                     }
                 }
-                if (b) booxList.Add(box);
+                if (addBox) booxList.Add(box);
             }
             List<x_Weld>        resultList  = new List<x_Weld>();
             foreach (x_AABB area in booxList)
             {
-                x_AABB  areaCopy = area;
-                resultList.Add(areaCopy.Weld);
+                resultList.Add(area.Weld);
             }
             return resultList;
         }
@@ -563,11 +553,11 @@ namespace x_AutoWelding
         static int CalcHideParts(List<Solid> solidList, Point m1, Point m2, int stopCount)
         {
             int count = 0;
-            ArrayList num;
+            ArrayList intersections;
             foreach (Solid s in solidList)
             {
-                num = s.Intersect(m1, m2);
-                if (num.Count > 0) ++count;
+                intersections = s.Intersect(m1, m2);
+                if (intersections.Count > 0) ++count;
                 if (count == stopCount) return count;
             }            
             return count;

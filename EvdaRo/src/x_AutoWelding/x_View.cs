@@ -26,8 +26,6 @@ namespace x_AutoWelding
             // +Z and those through pt2 face -X, -Y, -Z.
             Point pt1 = x_New.Point(view.RestrictionBox.MaxPoint);
             Point pt2 = x_New.Point(view.RestrictionBox.MinPoint);
-            double dy = pt1.Y - pt2.Y;
-            double dx = pt1.X - pt2.X;
 
             fld_planeList.Add(new GeometricPlane(pt1, new Vector(1.0, 0.0, 0.0)));
             fld_planeList.Add(new GeometricPlane(pt1, new Vector(0.0, 1.0, 0.0)));

@@ -67,16 +67,15 @@ namespace x_AutoWelding {
 		}
 		public void Transform( Matrix matrix )
 		{
-			var mat = matrix;
-			StartPoint	= mat.Transform( StartPoint );
-			EndPoint	= mat.Transform( EndPoint );
-			MiddlePoint	= mat.Transform( MiddlePoint );
-			Dir1		= x_Math.Transform.VectorNew( Dir1, mat );
-			Dir2		= x_Math.Transform.VectorNew( Dir2, mat );
-			DirOut		= x_Math.Transform.VectorNew( DirOut, mat );
+			StartPoint	= matrix.Transform( StartPoint );
+			EndPoint	= matrix.Transform( EndPoint );
+			MiddlePoint	= matrix.Transform( MiddlePoint );
+			Dir1		= x_Math.Transform.VectorNew( Dir1, matrix );
+			Dir2		= x_Math.Transform.VectorNew( Dir2, matrix );
+			DirOut		= x_Math.Transform.VectorNew( DirOut, matrix );
 			// NormalSite is optional and is transformed only when it is set.
 			if( NormalSite != null )
-				NormalSite = x_Math.Transform.VectorNew( NormalSite, mat );
+				NormalSite = x_Math.Transform.VectorNew( NormalSite, matrix );
 		}
 		public static int Compare( x_Weld w1, x_Weld w2 )
 		{
