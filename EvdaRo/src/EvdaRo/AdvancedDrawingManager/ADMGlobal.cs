@@ -325,15 +325,15 @@ namespace EvdaRo.AdvancedDrawingManager
         ColumnsPD = new XmlDocument();
         ColumnsPD.XmlResolver = null;
         ColumnsPD.Load(ColumnsFile);
-        string clen_name;
+        string columnName;
         DrawingColumnsInfo dci;
         foreach (XmlNode xChild in ColumnsPD.LastChild.ChildNodes)
         {
           // Every child element must carry a Name attribute; a missing one gives a null reference
           // here.
-          clen_name = xChild.Attributes["Name"].Value.ToString();
+          columnName = xChild.Attributes["Name"].Value;
           dci = null;
-          if (_Columns.TryGetValue(clen_name, out dci))
+          if (_Columns.TryGetValue(columnName, out dci))
           {
             // For a built-in column only the extra properties are taken from the file, and only
             // when IsSystem is set; its other settings stay as coded above.
@@ -345,7 +345,7 @@ namespace EvdaRo.AdvancedDrawingManager
           else
           {
             // Names not built in become new user-defined columns built wholly from the XML node.
-            _Columns.Add(clen_name, new DrawingColumnsInfo(xChild));
+            _Columns.Add(columnName, new DrawingColumnsInfo(xChild));
           }
         } // Цикл по колонкам из файла
       }
@@ -368,16 +368,15 @@ namespace EvdaRo.AdvancedDrawingManager
       // column, built-in ones included.
       ColumnsPD = new XmlDocument();
       string xmlStr = @"<?xml version=""1.0"" encoding=""utf-8""?><Properties>{0}</Properties>";
-      System.Xml.XmlNode xchld = ColumnsPD.DocumentElement;
       string chldNodes = "";
-      string currKey;
+      string columnXml;
       foreach (KeyValuePair<string, DrawingColumnsInfo> kvp in _Columns)
       {
-        currKey = kvp.Value.GetXmlStr();
+        columnXml = kvp.Value.GetXmlStr();
         // Entries are joined with a newline, so each column element sits on its own line of the
         // saved file.
-        if (chldNodes != "") chldNodes = String.Format(@"{0}" + "\n" + @"{1}", chldNodes, currKey);
-        else chldNodes = currKey;
+        if (chldNodes != "") chldNodes = String.Format(@"{0}" + "\n" + @"{1}", chldNodes, columnXml);
+        else chldNodes = columnXml;
       }
       xmlStr = String.Format(xmlStr, chldNodes);
       // LoadXml parses the combined text, so a malformed fragment from GetXmlStr throws here and
@@ -747,7 +746,7 @@ namespace EvdaRo.AdvancedDrawingManager
         if (modelDir == "") return "";
         // For a model in C:\M this gives C:\M\ADMF\ with a trailing backslash, so file names are
         // appended directly.
-        return String.Format(@"{0}\{1}\", modelDir, "ADMF");
+        return String.Format(@"{0}\{1}\", modelDir, Consts.FilterDir);
       }
     } // ModelFilterDirecory
 
@@ -758,7 +757,7 @@ namespace EvdaRo.AdvancedDrawingManager
     {
       get
       {
-        return String.Format(@"{0}{1}", ModelFilterDirecory, "standart.xml");
+        return String.Format(@"{0}{1}", ModelFilterDirecory, Consts.FilterStandartFileName);
 
       }
     } // FilterStandartFileName
@@ -770,7 +769,7 @@ namespace EvdaRo.AdvancedDrawingManager
     {
       get
       {
-        return String.Format(@"{0}\{1}", ModelDirectory, "ADMColumns.xml");
+        return String.Format(@"{0}\{1}", ModelDirectory, Consts.ColumnFileName);
       }
     }
 
@@ -781,7 +780,7 @@ namespace EvdaRo.AdvancedDrawingManager
     {
       get
       {
-        return String.Format(@"{0}\{1}", ModelDirectory, "ADMColors.xml");
+        return String.Format(@"{0}\{1}", ModelDirectory, Consts.ColorsFileName);
       }
     } 
     #endregion Private Methods
@@ -793,9 +792,8 @@ namespace EvdaRo.AdvancedDrawingManager
     {
       // Needs a model; with _TSModel null the selector call throws.
       _Assemblies = new Dictionary<int, v8.Assembly>();
-      v8.Model TSModel = _TSModel;
       v8.ModelObjectEnumerator e =
-        TSModel.GetModelObjectSelector().GetAllObjectsWithType(v8.ModelObject.ModelObjectEnum.ASSEMBLY);
+        _TSModel.GetModelObjectSelector().GetAllObjectsWithType(v8.ModelObject.ModelObjectEnum.ASSEMBLY);
       while (e.MoveNext())
       {
         // Objects are keyed by model identifier, which is unique, so Add does not meet duplicates.

@@ -55,8 +55,7 @@ namespace EvdaRo.AdvancedDrawingManager.Components
             TreeNode tn;
             foreach (int assid in _AssembliesId)
             {
-                id = assid;
-                ass = ADMGlobal.GetAssemblyById(id);
+                ass = ADMGlobal.GetAssemblyById(assid);
                 // Assemblies that cannot be found, or that have no ASSEMBLY_POS, are left out of
                 // the tree without any message.
                 if (ass != null)
@@ -68,9 +67,8 @@ namespace EvdaRo.AdvancedDrawingManager.Components
                         tn.Tag = ass;
                         tn.ImageIndex = AssemlyImageIndex;
                         tw.Nodes.Add(tn);
-                        var voe = ass.GetHierarchicObjects();
 
-                        List<string> s = new List<string>();
+                        List<string> partPositions = new List<string>();
                         string PartPos;
                         ModelObject mo;
                         TreeNode ctn;
@@ -82,9 +80,9 @@ namespace EvdaRo.AdvancedDrawingManager.Components
                             mo = (ModelObject)o;
                             PartPos = "";
                             if (mo.GetReportProperty("PART_POS", ref PartPos))
-                                if (!s.Exists(x => x == PartPos))
+                                if (!partPositions.Exists(x => x == PartPos))
                                 {
-                                    s.Add(PartPos);
+                                    partPositions.Add(PartPos);
                                     ctn = new TreeNode(PartPos);
                                     ctn.ImageIndex = PartImageIndex;
                                     tn.Nodes.Add(ctn);

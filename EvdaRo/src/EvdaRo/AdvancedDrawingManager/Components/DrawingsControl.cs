@@ -223,9 +223,9 @@ namespace EvdaRo.AdvancedDrawingManager.Components
         {
             if (dgw.SelectedCells.Count > 0)
             {
-                ColorDialog form = new ColorDialog();
-                form.AllowFullOpen = false;
-                if (form.ShowDialog() == DialogResult.OK)
+                ColorDialog colorDialog = new ColorDialog();
+                colorDialog.AllowFullOpen = false;
+                if (colorDialog.ShowDialog() == DialogResult.OK)
                 {
                     for (int i = 0; i < dgw.SelectedCells.Count; i++)
                     {
@@ -240,17 +240,17 @@ namespace EvdaRo.AdvancedDrawingManager.Components
                         // new entry is added, so one key never holds two entries.
                         if (ADMGlobal.Colors.TryGetValue(colorInfoStr, out cInfo))
                         {
-                            cInfo.CellColor = form.Color;
+                            cInfo.CellColor = colorDialog.Color;
                         }
                         else
                         {
                             ADMGlobal.Colors.Add(colorInfoStr,
-                                new ColorsInfo(type, mark, fieldname, form.Color));
+                                new ColorsInfo(type, mark, fieldname, colorDialog.Color));
                         }
 
                     }
                 }
-                form.Dispose();
+                colorDialog.Dispose();
             }
         }
 

@@ -154,7 +154,7 @@ namespace EvdaRo.AdvancedDrawingManager.Components
             sfd.InitialDirectory = ADMGlobal.ModelFilterDirecory;
             sfd.Filter = "XML файлы (*.xml)|*.xml";
             sfd.DefaultExt = "xml";
-            // Like bPathSave, this only fills the combo box; bSave raises the save event.
+            // Like bPathLoad, this only fills the combo box; bSave raises the save event.
             if (sfd.ShowDialog() == DialogResult.OK)
             {
                 cbSaveFileName.SelectedIndex = cbSaveFileName.Items.Add(new DrawingFilterFileInfo(sfd.FileName));

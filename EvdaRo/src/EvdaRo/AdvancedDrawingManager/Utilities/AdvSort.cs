@@ -19,8 +19,8 @@ namespace EvdaRo.AdvancedDrawingManager.Utilities
         /// </summary>
         public bool IsEng(string strToCheck)
         {
-            Regex objAlphaNumericPattern = new Regex("[^a-zA-Z]");
-            return !objAlphaNumericPattern.IsMatch(strToCheck);
+            Regex objAlphaPattern = new Regex("[^a-zA-Z]");
+            return !objAlphaPattern.IsMatch(strToCheck);
         }
 
         /// <summary>
@@ -29,8 +29,8 @@ namespace EvdaRo.AdvancedDrawingManager.Utilities
         /// </summary>
         public bool IsRus(string strToCheck)
         {
-            Regex objAlphaNumericPattern = new Regex("[^а-яА-Я]");
-            return !objAlphaNumericPattern.IsMatch(strToCheck);
+            Regex objAlphaPattern = new Regex("[^а-яА-Я]");
+            return !objAlphaPattern.IsMatch(strToCheck);
         }
 
         /// <summary>

@@ -126,10 +126,8 @@ namespace EvdaRo.AdvancedDrawingManager.Utilities
                 // Keeps the order before the sort so that RemoveSortCore can rebuild it.
                 unsortedItems = new ArrayList(Count);
 
-                object item;
-                foreach(T itemT in Items)
+                foreach(T item in Items)
                 {
-                    item = itemT;
                     sortedList.Add(prop.GetValue(item));
                     unsortedItems.Add(item);
                 }
@@ -184,7 +182,7 @@ namespace EvdaRo.AdvancedDrawingManager.Utilities
             if(unsortedItems != null)
             {
                 RaiseListChangedEvents = false;
-                object temp;
+                T temp;
                 int i = 0;
 
                 while(i < unsortedItems.Count)
@@ -195,7 +193,7 @@ namespace EvdaRo.AdvancedDrawingManager.Utilities
                     {
                         temp = this[i];
                         this[i] = this[position];
-                        this[position] = (T)temp;
+                        this[position] = temp;
                         i++;
                     }
                     else if (position == i)
@@ -297,7 +295,7 @@ namespace EvdaRo.AdvancedDrawingManager.Utilities
                     else
                     {
                         // if the value is empty nothing to do
-                        if (value is String && ((String)value).Equals(""))
+                        if (value.Equals(""))
                         {
                             //no action;
                         }
@@ -344,7 +342,7 @@ namespace EvdaRo.AdvancedDrawingManager.Utilities
         void FilteredListView_ListChanged(object sender, ListChangedEventArgs e)
         {
             if (e.ListChangedType == ListChangedType.ItemAdded)
-                unfilteredListValue.Add((T)base[e.NewIndex]);
+                unfilteredListValue.Add(base[e.NewIndex]);
         }
 
         /// <summary>
@@ -368,7 +366,7 @@ namespace EvdaRo.AdvancedDrawingManager.Utilities
             unfilteredListValue.Clear();
             unfilteredListValue.AddRange(this.Items);
 
-            List<T> temp = new List<T>();
+            List<T> matches = new List<T>();
 
             PropertyDescriptor prop = TypeDescriptor.GetProperties(typeof(T))[FilterPropertyName];
             if (prop != null)
@@ -379,15 +377,15 @@ namespace EvdaRo.AdvancedDrawingManager.Utilities
                 {
                     position = this.FindCore(position + 1, prop, this.FilterCompare);
                     if(position != -1)
-                        temp.Add(this[position]);
+                        matches.Add(this[position]);
                 } while (position != -1);
             }
 
             base.ClearItems();
 
-            if (temp != null && temp.Count > 0)
+            if (matches != null && matches.Count > 0)
             {
-                foreach(var n in temp)
+                foreach(var n in matches)
                     base.Add(n);
             }
 
@@ -405,7 +403,7 @@ namespace EvdaRo.AdvancedDrawingManager.Utilities
 
             filterPropertyNameValue = filterParts[0].Replace("[", "").Replace("]", "").Trim();
 
-            PropertyDescriptor prop = TypeDescriptor.GetProperties(typeof(T))[filterPropertyNameValue.ToString()];
+            PropertyDescriptor prop = TypeDescriptor.GetProperties(typeof(T))[filterPropertyNameValue];
 
             if (prop != null)
             {

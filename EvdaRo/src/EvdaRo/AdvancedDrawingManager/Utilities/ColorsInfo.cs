@@ -32,10 +32,10 @@ namespace EvdaRo.AdvancedDrawingManager.Utilities
         /// </summary>
         public ColorsInfo(XmlNode node)
         {
-            _Mark = node.Attributes["Mark"].Value.ToString();
-            _FieldName = node.Attributes["FieldName"].Value.ToString();
-            _DrawingType = node.Attributes["DrawingType"].Value.ToString();
-            _CellColor = Color.FromName(node.Attributes["CellColor"].Value.ToString());
+            _Mark = node.Attributes["Mark"].Value;
+            _FieldName = node.Attributes["FieldName"].Value;
+            _DrawingType = node.Attributes["DrawingType"].Value;
+            _CellColor = Color.FromName(node.Attributes["CellColor"].Value);
             // A colour picked in the dialog has no name: GetXMLPart writes its ARGB in hex, which
             // FromName does not read back.
             int argb;

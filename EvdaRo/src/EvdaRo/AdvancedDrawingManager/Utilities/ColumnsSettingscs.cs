@@ -16,10 +16,10 @@ namespace EvdaRo.AdvancedDrawingManager.Utilities
 
             clb.Items.Clear();
 
-            foreach (KeyValuePair<string, DrawingColumnsInfo> dic in ADMGlobal.Columns)
+            foreach (KeyValuePair<string, DrawingColumnsInfo> kvp in ADMGlobal.Columns)
             {
-                if (!dic.Value.IsServiceColumn)
-                    clb.Items.Add(dic.Value, dic.Value.Visible);
+                if (!kvp.Value.IsServiceColumn)
+                    clb.Items.Add(kvp.Value, kvp.Value.Visible);
             }
         }
 
@@ -29,8 +29,8 @@ namespace EvdaRo.AdvancedDrawingManager.Utilities
         /// </summary>
         private void bOk_Click(object sender, EventArgs e)
         {
-            foreach (KeyValuePair<string, DrawingColumnsInfo> dic in ADMGlobal.Columns)
-                dic.Value.Visible = false;
+            foreach (KeyValuePair<string, DrawingColumnsInfo> kvp in ADMGlobal.Columns)
+                kvp.Value.Visible = false;
 
             for (int i = 0; i < clb.CheckedItems.Count; i++)
                 ((DrawingColumnsInfo)clb.CheckedItems[i]).Visible = true;

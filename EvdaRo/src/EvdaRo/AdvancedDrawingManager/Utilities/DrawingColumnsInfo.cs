@@ -52,12 +52,12 @@ namespace EvdaRo.AdvancedDrawingManager.Utilities
             // Name, Caption, Visible and Type are required, and a missing one throws
             // NullReferenceException. IsSystem is not read and stays false, as does IsReadOnly.
             // Type is matched ignoring case, and anything unknown becomes ptString.
-            _Name = node.Attributes["Name"].Value.ToString();
+            _Name = node.Attributes["Name"].Value;
             SetupExtProperties(node);
 
             _IsSystem = false;
 
-            string Type = node.Attributes["Type"].Value.ToString();
+            string Type = node.Attributes["Type"].Value;
             if (Type.ToLower() == "int") _ColumnType = PropertyType.ptInt;
             else if (Type.ToLower() == "double") _ColumnType = PropertyType.ptDouble;
             else if (Type.ToLower() == "bool") _ColumnType = PropertyType.ptBool;
@@ -316,7 +316,7 @@ namespace EvdaRo.AdvancedDrawingManager.Utilities
 
         public void SetupExtProperties(XmlNode node)
         {
-            _Title = node.Attributes["Caption"].Value.ToString();
+            _Title = node.Attributes["Caption"].Value;
             // Convert.ToBoolean accepts only "true" or "false" in any case and throws
             // FormatException otherwise.
             _Visible = Convert.ToBoolean(node.Attributes["Visible"].Value);

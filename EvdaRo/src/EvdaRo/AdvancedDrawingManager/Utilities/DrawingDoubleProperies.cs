@@ -45,10 +45,7 @@ namespace EvdaRo.AdvancedDrawingManager.Utilities
         /// </summary>
         public bool IsModified()
         {
-            double? newValue = _NewValue;
-            double? oldValue = _OldValue;
-
-            return !(newValue == oldValue);
+            return !(_NewValue == _OldValue);
         }
 
         public string Name

@@ -336,11 +336,11 @@ namespace EvdaRo.AdvancedDrawingManager.Utilities
 				_IsLocked = _Drawing.IsLocked;
 				_IsMasterDrawing = _Drawing.IsMasterDrawing;
 
-				int tmp = 0;
-				if (_Drawing.GetUserProperty("list", ref tmp))
-					_OldNumber = tmp;
+				int listNumber = 0;
+				if (_Drawing.GetUserProperty("list", ref listNumber))
+					_OldNumber = listNumber;
 				else
-					_OldNumber = tmp;
+					_OldNumber = listNumber;
 
 				if (_Drawing is AssemblyDrawing)
 					_DrawingType = DrawingTypeEnum.dtAssemblyDrawing;

@@ -43,10 +43,7 @@ namespace EvdaRo.AdvancedDrawingManager.Utilities
         /// </summary>
         public bool IsModified()
         {
-            int? newValue = _NewValue;
-            int? oldValue = _OldValue;
-
-            return !(newValue == oldValue);
+            return !(_NewValue == _OldValue);
         }
 
         public string Name

@@ -46,10 +46,7 @@ namespace EvdaRo.AdvancedDrawingManager.Utilities
         /// </summary>
         public bool IsModified()
         {
-            string newValue = _NewValue;
-            string oldValue = _OldValue;
-
-            return (newValue != oldValue);
+            return (_NewValue != _OldValue);
         }
 
         public string Name

@@ -79,7 +79,7 @@ namespace EvdaRo.AdvancedDrawingManager.Utilities
 					if (DrawingsFilter == "")
 						DrawingsFilter = string.Format("((DrawingType = '{0}') and (Mark = '{1}'))", EscapeValue(fp.Value.DrawingType), EscapeValue(fp.Value.Mark));
 					else
-						DrawingsFilter = DrawingsFilter = string.Format("{2} or ((DrawingType = '{0}') and (Mark = '{1}'))", EscapeValue(fp.Value.DrawingType), EscapeValue(fp.Value.Mark), DrawingsFilter);
+						DrawingsFilter = string.Format("{2} or ((DrawingType = '{0}') and (Mark = '{1}'))", EscapeValue(fp.Value.DrawingType), EscapeValue(fp.Value.Mark), DrawingsFilter);
 				}
 			}
 
@@ -107,15 +107,15 @@ namespace EvdaRo.AdvancedDrawingManager.Utilities
 			string dataxml = "<?xml version=\"1.0\" encoding=\"utf-8\"?><Properties>{0}</Properties>";
 
 			string paramsXML = "";
-			string tmp;
+			string paramXml;
 
 			foreach (KeyValuePair<string, FilterParams> fp in _Params)
 			{
-				tmp = fp.Value.GetXMLString();
+				paramXml = fp.Value.GetXMLString();
 				if (paramsXML != "")
-					paramsXML = string.Format("{0}\n{1}", paramsXML, tmp);
+					paramsXML = string.Format("{0}\n{1}", paramsXML, paramXml);
 				else
-					paramsXML = tmp;
+					paramsXML = paramXml;
 			}
 
 			dataxml = string.Format(dataxml, paramsXML);
@@ -131,7 +131,7 @@ namespace EvdaRo.AdvancedDrawingManager.Utilities
 			{
 				// Filters are collected into a local dictionary and swapped in only after every
 				// node is read, so a failed load keeps the previous filters.
-				Dictionary<string, FilterParams> Params = new Dictionary<string, FilterParams>();
+				Dictionary<string, FilterParams> loadedParams = new Dictionary<string, FilterParams>();
 
 				try
 				{
@@ -151,13 +151,13 @@ namespace EvdaRo.AdvancedDrawingManager.Utilities
 						dtype = node.Attributes["DrawingType"].Value;
 						key = string.Format("{0}={1}", dtype, mrk);
 						fp = null;
-						if (!Params.TryGetValue(key, out fp))
+						if (!loadedParams.TryGetValue(key, out fp))
 						{
-							Params.Add(key, new FilterParams(mrk, dtype));
+							loadedParams.Add(key, new FilterParams(mrk, dtype));
 						}
 					}
 
-					_Params = Params;					
+					_Params = loadedParams;					
 				}
 				catch
 				{
