@@ -520,17 +520,17 @@ namespace x_AutoWelding
             return res;
         }
 
-        public static LineSegment FindeNearestSegment(Point point, List<LineSegment> lineList)
+        public static LineSegment FindeNearestSegment(Point point, List<LineSegment> segmentList)
         {
             var dist = double.MaxValue;
             LineSegment res = null;
-            foreach (LineSegment l in lineList)
+            foreach (LineSegment s in segmentList)
             {
-                double d = Distance.PointToLineSegment(point, l);
+                double d = Distance.PointToLineSegment(point, s);
                 if (d < dist)
                 {
                     dist = d;
-                    res = l;
+                    res = s;
                 }
             }
             return res;

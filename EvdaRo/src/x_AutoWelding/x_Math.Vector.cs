@@ -25,7 +25,7 @@ namespace x_AutoWelding
                     p = 1;
                 if(p < -1)
                     p = -1;
-                var s = (Double)Math.Acos(p);
+                var s = Math.Acos(p);
                 return s;
             }
             /// <summary>

@@ -331,15 +331,15 @@ namespace x_AutoWelding
 		/// autosize by AutoWeld.xml
 		/// </summary>
 		/// <param name="weld"></param>
-		/// <param name="mark1"></param>
-		/// <param name="mark2"></param>
+		/// <param name="aboveSize"></param>
+		/// <param name="belowSize"></param>
 		/// <returns></returns>
-		void CalcAutoSize(BaseWeld weld, out string mark1, out string mark2)
+		void CalcAutoSize(BaseWeld weld, out string aboveSize, out string belowSize)
 		{
 			// Both outputs start as the model sizes. An early return therefore leaves the model
 			// size in the mark.
-			mark1 = weld.SizeAbove.ToString();
-			mark2 = weld.SizeBelow.ToString();
+			aboveSize = weld.SizeAbove.ToString();
+			belowSize = weld.SizeBelow.ToString();
 
 			Part commonPart1 = weld.MainObject as Part;
 			Part commonPart2 = weld.SecondaryObject as Part;
@@ -385,18 +385,18 @@ namespace x_AutoWelding
 
 			// If TableType is neither tMax nor tMin, the index stays 0 and the first table entry
 			// is used.
-			mark1 = x_AutoWeldParams.Table[index].ToString();
-			mark2 = x_AutoWeldParams.Table[index].ToString();
+			aboveSize = x_AutoWeldParams.Table[index].ToString();
+			belowSize = x_AutoWeldParams.Table[index].ToString();
 
 			if (x_AutoWeldParams.AutoSizeType == x_AutoSizeType.Value)
 			{
 				// In Value mode the table size applies only where the model size equals
 				// AutoSizeText. Any other size typed in the model is kept.
 				if (x_AutoWeldParams.AutoSizeText != weld.SizeAbove)
-				mark1 = weld.SizeAbove.ToString();
+				aboveSize = weld.SizeAbove.ToString();
 
 				if (x_AutoWeldParams.AutoSizeText != weld.SizeBelow)
-				mark2 = weld.SizeBelow.ToString();
+				belowSize = weld.SizeBelow.ToString();
 			}			
 		}
 
@@ -1043,12 +1043,12 @@ namespace x_AutoWelding
 
 			LineSegment intersect = Intersection.LineToLine(lines1.Middle, lines2.Middle);
 
-			GeometricPlane plate = new GeometricPlane();
-			plate.Origin = Projection.PointToLine(intersect.Point1, lines2.Middle);
-			plate.Normal = x_New.Vector(p1, p2);
+			GeometricPlane plane = new GeometricPlane();
+			plane.Origin = Projection.PointToLine(intersect.Point1, lines2.Middle);
+			plane.Normal = x_New.Vector(p1, p2);
 
-			p = Projection.PointToPlane(p, plate);
-			ArrayList inter = x_Math.Intersection.SolidAndPlaneArray(part1.GetSolid(), plate);
+			p = Projection.PointToPlane(p, plane);
+			ArrayList inter = x_Math.Intersection.SolidAndPlaneArray(part1.GetSolid(), plane);
 			// Only section points of part1 within both thicknesses combined count.
 			Point p1_1 = x_Algorithm.PointList.NearestPoint(inter, p, lines1.Thickness + lines2.Thickness);
 
@@ -1066,7 +1066,7 @@ namespace x_AutoWelding
 			// More than two nearby section points later flips the second direction of grooved
 			// welds.
 			inter = x_Algorithm.PointList.NearestPointList(inter, p, lines1.Thickness + lines2.Thickness);
-			bool mark = true;
+			bool aboveIsButt = true;
 
 			Vector v1 = x_New.Vector(lines2.BelowEdge.Origin, lines2.AboveEdge.Origin);
 			Vector v2 = new Vector();
@@ -1075,12 +1075,12 @@ namespace x_AutoWelding
 			if (lines2.PA_0 != null)
 			{
 				v2 = x_New.Vector(lines2.PA_1, lines2.PA_0);
-				mark = false;
+				aboveIsButt = false;
 			}
 			else	// A
 			{
 				v2 = x_New.Vector(lines2.PB_1, lines2.PB_0);
-				mark = true;
+				aboveIsButt = true;
 			}
 
 			Point p_x = lines2.PA_0;
@@ -1113,7 +1113,7 @@ namespace x_AutoWelding
 				fld_w1.PartPos = x_Weld.RelativePosition.T_conn;
 			
 				// A butt layout here replaces the T layout set just above.
-				if (mark)
+				if (aboveIsButt)
 				{
 					fld_w1.Dir1 = x_New.Vector(v2);
 					fld_w1.Dir2 = x_Math.Opposite.VectorNew(fld_w1.Dir1);
@@ -1149,7 +1149,7 @@ namespace x_AutoWelding
 				fld_w2.DirOut = x_Math.Vector.Summ(fld_w2.Dir1, fld_w2.Dir2);
 				fld_w2.PartPos = x_Weld.RelativePosition.T_conn;
 
-				if (!mark)
+				if (!aboveIsButt)
 				{
 					fld_w2.Dir1 = x_New.Vector(v2);
 					fld_w2.Dir2 = x_Math.Opposite.VectorNew(fld_w2.Dir1);
@@ -1214,10 +1214,10 @@ namespace x_AutoWelding
 			// The section plane sits a quarter of the weld length past the middle, square to the
 			// weld.
 			x_Math.Translate.Point(p, wv, 0.25 * Distance.PointToPoint(p1, p2));
-			GeometricPlane plate = new GeometricPlane(p, wv);
+			GeometricPlane plane = new GeometricPlane(p, wv);
 			
-			ArrayList inter1 = IntersectSolid(part1, plate, lines1);
-			ArrayList inter2 = IntersectSolid(part2, plate, lines2);
+			ArrayList inter1 = IntersectSolid(part1, plane, lines1);
+			ArrayList inter2 = IntersectSolid(part2, plane, lines2);
 
 			// Each section must give two points within twice its part's thickness. For example, a
 			// 10 thick plate allows 20.
@@ -1603,27 +1603,27 @@ namespace x_AutoWelding
 				Point i_1 = x_Algorithm.PointList.NearestPoint(inter, fld_w1.StartPoint);
 				Point i_2 = x_Algorithm.PointList.NearestPoint(inter_external, fld_w1.StartPoint);
 
-				ArrayList w1 = inter;
-				ArrayList w2 = inter_external;
+				ArrayList hitsW2 = inter;
+				ArrayList hitsW3 = inter_external;
 
 				// The hit list nearer w1's start becomes w2, and the other becomes w3. This gives
 				// one weld on each side of the web.
 				if (Distance.PointToPoint(fld_w1.StartPoint, i_1) > Distance.PointToPoint(fld_w1.StartPoint, i_2))
 				{
-					w1 = inter_external;
-					w2 = inter;
+					hitsW2 = inter_external;
+					hitsW3 = inter;
 				}
 
-				p_s = x_Algorithm.PointList.NearestPoint(w1, fld_w1.StartPoint);
-				p_e = x_Algorithm.PointList.NearestPoint(w1, fld_w1.StartPoint, p_s);
+				p_s = x_Algorithm.PointList.NearestPoint(hitsW2, fld_w1.StartPoint);
+				p_e = x_Algorithm.PointList.NearestPoint(hitsW2, fld_w1.StartPoint, p_s);
 				
 
 				fld_w2.StartPoint = x_New.Point(p_s);
 				fld_w2.EndPoint = x_New.Point(p_e);
 				fld_w2.MiddlePoint = x_Math.Middel.Point(fld_w2.StartPoint, fld_w2.EndPoint);
 				
-				p_s = x_Algorithm.PointList.NearestPoint(w2, fld_w1.EndPoint);
-				p_e = x_Algorithm.PointList.NearestPoint(w2, fld_w1.EndPoint, p_s);
+				p_s = x_Algorithm.PointList.NearestPoint(hitsW3, fld_w1.EndPoint);
+				p_e = x_Algorithm.PointList.NearestPoint(hitsW3, fld_w1.EndPoint, p_s);
 				
 				// correct inner welds for 2 sided profile welds
 				fld_w3.CopyFrom(fld_w2);
