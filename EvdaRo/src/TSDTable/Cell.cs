@@ -234,10 +234,10 @@ namespace TSDTable
         /// <summary>
         /// Выполняет прорисовку ячейки таблицы
         /// </summary>
-        /// <param name="_base">View в котором будет вестись проставка объектов текста и линий</param>
-        public void Draw(ViewBase _base)
+        /// <param name="view">View в котором будет вестись проставка объектов текста и линий</param>
+        public void Draw(ViewBase view)
         {
-            _ViewBase = _base;
+            _ViewBase = view;
             _Lines = new List<Line>();
             if (Point != null)
             {
@@ -375,10 +375,10 @@ namespace TSDTable
                     if (sizef.Height < Height || sizef.Width >= Width)
                     {
                         RowCount += 1;
-                        string[] strs = S.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
+                        string[] words = S.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
                         // There are too few words for that many lines, so the font shrinks by 0.25
                         // and wrapping starts again from one line.
-                        if (strs.Length < RowCount)
+                        if (words.Length < RowCount)
                         {
                             _MinFont -= 0.25;
                             RowCount = 1;
@@ -386,26 +386,26 @@ namespace TSDTable
                         }
                         else
                         {
-                            string[] tmp = new string[RowCount];
+                            string[] lines = new string[RowCount];
 
                             // Words are spread evenly and the first ost lines take one extra. For
                             // example, 7 words in 3 lines gives 3, 2, 2.
-                            int div = strs.Length / RowCount;
-                            int ost = strs.Length - div * RowCount;
+                            int div = words.Length / RowCount;
+                            int ost = words.Length - div * RowCount;
                             int curitem = 0;
-                            for (int i = 0; i < tmp.Length; i++)
+                            for (int i = 0; i < lines.Length; i++)
                             {
                                 int count = div + (ost > 0 ? 1 : 0);
-                                tmp[i] = "";
+                                lines[i] = "";
                                 for (int j = curitem; j < curitem + count; j++)
                                 {
-                                    tmp[i] += (tmp[i] == "" ? "" : " ") + strs[j].Trim();
+                                    lines[i] += (lines[i] == "" ? "" : " ") + words[j].Trim();
                                 }
                                 curitem += count;
                                 ost -= 1;
                             }
                             CheckText = "";
-                            foreach (var item in tmp)
+                            foreach (var item in lines)
                             {
                                 CheckText += (CheckText == "" ? "" : "\r\n") + item.Trim();
 

@@ -23,8 +23,8 @@ namespace TSDTable
                 // for MeasureString, and nothing is drawn on it.
                 if(_Graphics == null) 
                 {
-                    Bitmap _bitmap = new Bitmap(10000, 1000);
-                    _Graphics = System.Drawing.Graphics.FromImage(_bitmap);
+                    Bitmap bitmap = new Bitmap(10000, 1000);
+                    _Graphics = System.Drawing.Graphics.FromImage(bitmap);
                 
                 }
                 return _Graphics; 

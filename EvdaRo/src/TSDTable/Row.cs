@@ -54,18 +54,15 @@ namespace TSDTable
             set { _PrevRow = value; }
         }
 
-        /// <summary>
-        /// Height is stored in this field. The row keeps no separate width.
-        /// </summary>
-        private double _Width;
+        private double _Height;
 
         /// <summary>
         /// Получает или устанавливает высоту строки таблицы.
         /// </summary>
         public double Height
         {
-            get { return _Width; }
-            set { _Width = value; }
+            get { return _Height; }
+            set { _Height = value; }
         }
 
         /// <summary>

@@ -68,7 +68,6 @@ namespace TSDTable
                 if (node.Name.ToLower() == "col")
                 {
                     _Cols.Add(0.0);
-                    var n = _Cols.Count - 1;
                     foreach (var attr in node.Attributes)
                     {
                         if (attr.Name.ToLower() == "width")
@@ -120,10 +119,10 @@ namespace TSDTable
                             }
                             // Takes the height from the first cell in the row that has a height
                             // and the same row span, which may be this very cell.
-                            foreach (var r in row.Cells)
-                                if (r.Height > 0 && r.RowSpan == cell.RowSpan)
+                            foreach (var other in row.Cells)
+                                if (other.Height > 0 && other.RowSpan == cell.RowSpan)
                                 {
-                                    cell.Height = r.Height;
+                                    cell.Height = other.Height;
                                     break;
                                 }
                             if (cell.Height == 0)
@@ -139,13 +138,13 @@ namespace TSDTable
 
             foreach (var row in _Rows)
             {
-                int l = 0;
+                int spanSum = 0;
                 foreach (var cell in row.Cells)
-                    l += cell.ColumnSpan;
+                    spanSum += cell.ColumnSpan;
                 // Col widths are added up only when the row's column spans match the col count
                 // exactly; for example cells with spans 2 and 1 over widths 30, 20, 50 get 50 and
                 // 50.
-                if (l == _Cols.Count)
+                if (spanSum == _Cols.Count)
                 {
                     var j = 0;
                     for (var i = 0; i < row.Cells.Count; i++)
@@ -186,7 +185,6 @@ namespace TSDTable
                     foreach (var cell in row.Cells)
                         cell.Point = null;
             _IsCalc = true;
-            Point start = new Point(_StartPoint.X, _StartPoint.Y);
             if (_Rows.Count > 0)
             {
                 int countcolumn = 0;
@@ -196,10 +194,10 @@ namespace TSDTable
                 {
                     // The grid is sized from the column count of the first row; every row has to
                     // span the same number of columns, and row spans must stay inside the table.
-                    Cell[,] clc = new Cell[_Rows.Count, countcolumn];
+                    Cell[,] grid = new Cell[_Rows.Count, countcolumn];
                     for (int i = 0; i < _Rows.Count; i++)
                         for (int j = 0; j < countcolumn; j++)
-                            clc[i, j] = null;
+                            grid[i, j] = null;
 
                     for (int i = 0; i < _Rows.Count; i++)
                     {
@@ -208,15 +206,15 @@ namespace TSDTable
                             {
                                 // Each cell goes in the next free slot of its row, so slots
                                 // already filled by row spans from above are skipped.
-                                if (clc[i, n] == null)
+                                if (grid[i, n] == null)
                                 {
 
-                                    int _col = _Rows[i].Cells[j].ColumnSpan;
-                                    int _row = _Rows[i].Cells[j].RowSpan;
-                                    for (int k = 0; k < _row; k++)
+                                    int colSpan = _Rows[i].Cells[j].ColumnSpan;
+                                    int rowSpan = _Rows[i].Cells[j].RowSpan;
+                                    for (int k = 0; k < rowSpan; k++)
                                     {
-                                        for (int r = 0; r < _col; r++)
-                                            clc[i + k, n + r] = _Rows[i].Cells[j];
+                                        for (int r = 0; r < colSpan; r++)
+                                            grid[i + k, n + r] = _Rows[i].Cells[j];
                                     }
                                     break;
                                 }
@@ -232,14 +230,14 @@ namespace TSDTable
                         {
                             // A cell that already has a point, because of a row span or column
                             // span, only adds its width when it starts a new cell in that row.
-                            if (clc[i, j].Point != null)
+                            if (grid[i, j].Point != null)
                             {
-                                if (j == 0 || clc[i, j - 1] != clc[i, j])
-                                    curleft += clc[i, j].Width;
+                                if (j == 0 || grid[i, j - 1] != grid[i, j])
+                                    curleft += grid[i, j].Width;
                                 continue;
                             }
-                            clc[i, j].Point = new Point(_StartPoint.X + curleft, _StartPoint.Y - curtop);
-                            curleft += clc[i, j].Width;
+                            grid[i, j].Point = new Point(_StartPoint.X + curleft, _StartPoint.Y - curtop);
+                            curleft += grid[i, j].Width;
                         }
                         // Rows move down by the row height, not the cell height, so a row without
                         // a height attribute adds no vertical step.
@@ -279,7 +277,7 @@ namespace TSDTable
             {
                 try
                 {
-                    DrawInDrawing(GetPointList());
+                    DrawInDrawing(PickPoint());
                 }
                 catch (Exception ex)
                 {
@@ -329,7 +327,7 @@ namespace TSDTable
                 MessageBox.Show("Соединение с Tekla Structures не установлено", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
-        public Point GetPointList()
+        public Point PickPoint()
         {
             Point p = null;
             Picker picker = _DrawingHandler.GetPicker();

@@ -118,9 +118,9 @@ namespace TSDTable
                         try
                         {
                             if (withscale)
-                                DrawText(GetPointList("Начальная точка для вставки текста"), GetPointList("Точка для определения ширины текста"));
+                                DrawText(PickPoint("Начальная точка для вставки текста"), PickPoint("Точка для определения ширины текста"));
                             else
-                                DrawTextSimple(GetPointList("Начальная точка для вставки текста"));
+                                DrawTextSimple(PickPoint("Начальная точка для вставки текста"));
                         }
                         catch (Exception ex)
                         {
@@ -153,12 +153,12 @@ namespace TSDTable
             return _DrawingHandler.GetConnectionStatus();
         }
                
-        public Point GetPointList(string mes)
+        public Point PickPoint(string prompt)
         {
             Point p = null;
             // The picker also reports the view that was clicked, so the view used for drawing
             // always follows the last pick.
-            _DrawingHandler.GetPicker().PickPoint(mes, out p, out _ViewBase);
+            _DrawingHandler.GetPicker().PickPoint(prompt, out p, out _ViewBase);
             return p;
         }
 
@@ -215,10 +215,10 @@ namespace TSDTable
                         // the leftover piece is drawn after the loop.
                         if (i == words.Length-1)
                             continue;
-                        var item2 = newitem + " " + words[i + 1].Trim();
+                        var withNextWord = newitem + " " + words[i + 1].Trim();
                         // Flushes when adding the next word would go over the limit, so a single
                         // word longer than 255 characters is still kept as one piece.
-                        if (item2.Length > MaxCharCount)
+                        if (withNextWord.Length > MaxCharCount)
                         {
                             var size = Global.Graphics.MeasureString(newitem, font);
                             var text = new DrawingText(_ViewBase, new Point(posX + (size.Width / 2.0), posY), newitem, _TextAttribs);
