@@ -386,7 +386,7 @@ namespace WeldApp
             ClientSize = new Size(495, 255);
             // Opacity is 0.0 to 1.0, and the track bar value is read as tenths of it. For example,
             // a value of 7 gives 0.7, and a value of 10 or more gives a fully opaque window.
-            Opacity = (double)trackBar1.Value * 0.1;
+            Opacity = trackBar1.Value * 0.1;
             // List all available fonts:
             System.Drawing.Text.InstalledFontCollection installedFontCollection = new System.Drawing
                                                                                       .Text
@@ -448,24 +448,24 @@ namespace WeldApp
             tbPropWeldStep.Text = Global.WeldStep.ToString();
             cbUseDrawingScale.Checked = Global.UseDrawingScale;
 
-            string[] strs = Settings.Default.awDefTableMax.Split(';');
+            string[] strsMax = Settings.Default.awDefTableMax.Split(';');
             string[] strsMin = Settings.Default.awDefTableMin.Split(';');
 
             // Both arrays are sized from the max list, and the min list is indexed by the same
             // position, so awDefTableMin must hold at least as many ';'-separated entries as
             // awDefTableMax. If it holds fewer, reading strsMin[i] throws
             // IndexOutOfRangeException. Extra min entries are ignored.
-            fld_TableMax = new decimal[strs.Length];
-            fld_TableMin = new decimal[strs.Length];
+            fld_TableMax = new decimal[strsMax.Length];
+            fld_TableMin = new decimal[strsMax.Length];
             // Entry i of fld_TableMax and entry i of fld_TableMin describe the same table row and
             // stay paired by index. Code that reorders one array must reorder the other.
-            for (int i = 0; i < strs.Length; i++)
+            for (int i = 0; i < strsMax.Length; i++)
             {
                 // Convert.ToDecimal parses with the current culture, so the saved strings must use
                 // the decimal separator of the running system. An empty entry, such as one left by
                 // a trailing ';', throws FormatException, and a failure here stops the form from
                 // being constructed.
-                fld_TableMax[i] = Convert.ToDecimal(strs[i]);
+                fld_TableMax[i] = Convert.ToDecimal(strsMax[i]);
                 fld_TableMin[i] = Convert.ToDecimal(strsMin[i]);
             }
             // Neither radio button is checked in the designer, so checking one here raises its

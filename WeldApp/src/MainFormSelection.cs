@@ -88,32 +88,29 @@ namespace WeldApp
 		public void RegisterHotKey()
 		{
 			// 0x0001 is the Win32 Alt modifier.
-			const int MOD_NUM = 0x0001; // клавиша ALT
-			const int VK_A = 0x41, VK_B = 0x42, VK_C = 0x43, VK_D = 0x44, VK_E = 0x45, VK_F = 0x46,
-			VK_G = 0x47, VK_H = 0x48, VK_I = 0x49, VK_J = 0x4A, VK_K = 0x4B, VK_L = 0x4C,
-			VK_M = 0x4D, VK_N = 0x4E, VK_O = 0x4F, VK_P = 0x50, VK_Q = 0x51, VK_R = 0x52,
-			VK_S = 0x53, VK_T = 0x54, VK_U = 0x55, VK_V = 0x56, VK_W = 0x57, VK_X = 0x58, 
-			VK_Y = 0x59, VK_Z = 0x5A, VK_1 = 0x31, VK_2 = 0x32, VK_3 = 0x33, VK_4 = 0x34,
-			VK_5 = 0x35;
+			const int MOD_ALT = 0x0001; // клавиша ALT
+			const int VK_A = 0x41, VK_D = 0x44, VK_E = 0x45, VK_F = 0x46, VK_G = 0x47, VK_H = 0x48,
+			VK_J = 0x4A, VK_K = 0x4B, VK_Q = 0x51, VK_S = 0x53, VK_W = 0x57, VK_1 = 0x31, VK_2 = 0x32,
+			VK_3 = 0x33, VK_4 = 0x34, VK_5 = 0x35;
 			
 			// Ids 1 to 10 map straight to WeldAction values in WndProc (the buttons' Tags). Ids 11
 			// to 16 have their own handlers.
-			RegisterHotKey(this.Handle, 1, MOD_NUM, VK_A);
-			RegisterHotKey(this.Handle, 2, MOD_NUM, VK_Q);
-			RegisterHotKey(this.Handle, 3, MOD_NUM, VK_D);
-			RegisterHotKey(this.Handle, 4, MOD_NUM, VK_F);
-			RegisterHotKey(this.Handle, 5, MOD_NUM, VK_G);
-			RegisterHotKey(this.Handle, 6, MOD_NUM, VK_H);
-			RegisterHotKey(this.Handle, 7, MOD_NUM, VK_J);
-			RegisterHotKey(this.Handle, 8, MOD_NUM, VK_K);
-			RegisterHotKey(this.Handle, 9, MOD_NUM, VK_E);
-			RegisterHotKey(this.Handle, 10, MOD_NUM, VK_W);
-			RegisterHotKey(this.Handle, 11, MOD_NUM, VK_S); // Return
-			RegisterHotKey(this.Handle, 12, MOD_NUM, VK_1); // Разрез дата
-			RegisterHotKey(this.Handle, 13, MOD_NUM, VK_2); // Разрез монтаж
-			RegisterHotKey(this.Handle, 14, MOD_NUM, VK_3); // Разрез заводской
-			RegisterHotKey(this.Handle, 15, MOD_NUM, VK_4); // Разрез заводской невидимый
-			RegisterHotKey(this.Handle, 16, MOD_NUM, VK_5); // Разрез монтажный невидимый
+			RegisterHotKey(this.Handle, (int)WeldAction.waT1V1, MOD_ALT, VK_A);
+			RegisterHotKey(this.Handle, (int)WeldAction.waT1V2, MOD_ALT, VK_Q);
+			RegisterHotKey(this.Handle, (int)WeldAction.waT1V3, MOD_ALT, VK_D);
+			RegisterHotKey(this.Handle, (int)WeldAction.waT1V4, MOD_ALT, VK_F);
+			RegisterHotKey(this.Handle, (int)WeldAction.waT2V1, MOD_ALT, VK_G);
+			RegisterHotKey(this.Handle, (int)WeldAction.waT2V2, MOD_ALT, VK_H);
+			RegisterHotKey(this.Handle, (int)WeldAction.waT2V3, MOD_ALT, VK_J);
+			RegisterHotKey(this.Handle, (int)WeldAction.waT2V4, MOD_ALT, VK_K);
+			RegisterHotKey(this.Handle, (int)WeldAction.waLBT1, MOD_ALT, VK_E);
+			RegisterHotKey(this.Handle, (int)WeldAction.waLBT2, MOD_ALT, VK_W);
+			RegisterHotKey(this.Handle, 11, MOD_ALT, VK_S); // Return
+			RegisterHotKey(this.Handle, 12, MOD_ALT, VK_1); // Разрез дата
+			RegisterHotKey(this.Handle, 13, MOD_ALT, VK_2); // Разрез монтаж
+			RegisterHotKey(this.Handle, 14, MOD_ALT, VK_3); // Разрез заводской
+			RegisterHotKey(this.Handle, 15, MOD_ALT, VK_4); // Разрез заводской невидимый
+			RegisterHotKey(this.Handle, 16, MOD_ALT, VK_5); // Разрез монтажный невидимый
 		}
 		
 		// обработка нажатия горячих клавиш системой
@@ -123,7 +120,7 @@ namespace WeldApp
 			{
 				// Every id up to 10 is treated as a weld action. Ids above 10 only reach the
 				// explicit checks below.
-				if ((int)m.WParam <= 10) WeldRun((int)m.WParam);
+				if ((int)m.WParam <= (int)WeldAction.waLBT2) WeldRun((int)m.WParam);
 				if ((int)m.WParam == 11) ReturnLine(); // Return
 				if ((int)m.WParam == 12) new DrawWeldSection().Run(DrawWeldSectionType.Data, GetWeldProperties()); // Разрез дата
 				if ((int)m.WParam == 13) new DrawWeldSection().Run(DrawWeldSectionType.Site, GetWeldProperties()); // Разрез монтаж
@@ -420,15 +417,15 @@ namespace WeldApp
 		private void FillFonts(ComboBox box)
 		{
 			System.Drawing.Text.InstalledFontCollection ifc = new System.Drawing.Text.InstalledFontCollection();
-			int def = -1;
-			int c = 0;
+			int defIndex = -1;
+			int index = 0;
 			foreach (var item in ifc.Families)
 			{
 				box.Items.Add(item.Name);
-				if (item.Name.ToLower() == DefFontName.ToLower()) def = c;
-				c++;
+				if (item.Name.ToLower() == DefFontName.ToLower()) defIndex = index;
+				index++;
 			}
-			if (def >= 0) box.SelectedItem = box.Items[def];
+			if (defIndex >= 0) box.SelectedItem = box.Items[defIndex];
 		}
 
 		private void bLoadFromClipboard_Click(object sender, EventArgs e)

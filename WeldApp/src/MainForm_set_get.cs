@@ -296,23 +296,23 @@ namespace WeldApp
 		/// checked at once, and the last checked one in this order supplies the text. If none is
 		/// checked, nothing is inserted.
 		/// </summary>
-		public void InsertText(bool type)
+		public void InsertText(bool framed)
 		{
-			string name = "";
-			if (rb4.Checked)  name = rb4.Text;
-			if (rb5.Checked)  name = rb5.Text;
-			if (rb6.Checked)  name = rb6.Text;
-			if (rb7.Checked)  name = rb7.Text;
-			if (rb8.Checked)  name = rb8.Text;
-			if (rb9.Checked)  name = rb9.Text;
-			if (rb10.Checked) name = rb10.Text;
-			if (rb11.Checked) name = rb11.Text;
-			if (rb12.Checked) name = rb12.Text;
-			if (rb13.Checked) name = rb13.Text;
+			string text = "";
+			if (rb4.Checked)  text = rb4.Text;
+			if (rb5.Checked)  text = rb5.Text;
+			if (rb6.Checked)  text = rb6.Text;
+			if (rb7.Checked)  text = rb7.Text;
+			if (rb8.Checked)  text = rb8.Text;
+			if (rb9.Checked)  text = rb9.Text;
+			if (rb10.Checked) text = rb10.Text;
+			if (rb11.Checked) text = rb11.Text;
+			if (rb12.Checked) text = rb12.Text;
+			if (rb13.Checked) text = rb13.Text;
 			
-			if (name != "")
+			if (text != "")
 			{
-				Global.Runner.InsertText(name, type, Convert.ToDouble(nudTextHeight.Value));
+				Global.Runner.InsertText(text, framed, Convert.ToDouble(nudTextHeight.Value));
 			}
 		}
 	}

@@ -112,7 +112,7 @@ namespace EvdaRo
                     // by ID.
                     RDC.ClearFilter();
                     this._DE = this._DH.GetDrawings();
-                    DrawingInfo t = null;
+                    DrawingInfo info = null;
 
                     id = 0;
                     while (this._DE.MoveNext())
@@ -121,28 +121,28 @@ namespace EvdaRo
                         number = GetNumber(_DE.Current);
                         for (int i = 0; i < RDC.Drawings.Count; i++)
                         {
-                            t = (DrawingInfo)RDC.Drawings[i];
-                            if (t.ID == id)
+                            info = (DrawingInfo)RDC.Drawings[i];
+                            if (info.ID == id)
                             {
-                                if (number == t.OldNumber)
+                                if (number == info.OldNumber)
                                 {
-                                    if (t.NewNumber != null)
+                                    if (info.NewNumber != null)
                                     {
-                                        ModelObjectEnumerator _e;
-                                        if (t.CopyNumberInAssembly == true)
+                                        ModelObjectEnumerator assemblies;
+                                        if (info.CopyNumberInAssembly == true)
                                         {
                                             if (_DE.Current is AssemblyDrawing)
                                             {
                                                 // All model assemblies are scanned for the one whose
                                                 // ID matches this drawing's assembly, and its
                                                 // DRAW_NUMBER is set.
-                                                _e = this._TSModel.GetModelObjectSelector().GetAllObjectsWithType(ModelObject.ModelObjectEnum.ASSEMBLY);
-                                                while (_e.MoveNext())
+                                                assemblies = this._TSModel.GetModelObjectSelector().GetAllObjectsWithType(ModelObject.ModelObjectEnum.ASSEMBLY);
+                                                while (assemblies.MoveNext())
                                                 {
-                                                    if ((_e.Current as Assembly).Identifier.ID == (_DE.Current as AssemblyDrawing).AssemblyIdentifier.ID)
+                                                    if ((assemblies.Current as Assembly).Identifier.ID == (_DE.Current as AssemblyDrawing).AssemblyIdentifier.ID)
                                                     {
-                                                        (_e.Current as Assembly).SetUserProperty("DRAW_NUMBER", t.NewNumber.ToString());
-                                                        (_e.Current as Assembly).Modify();
+                                                        (assemblies.Current as Assembly).SetUserProperty("DRAW_NUMBER", info.NewNumber.ToString());
+                                                        (assemblies.Current as Assembly).Modify();
                                                     }
                                                 }
                                             }
@@ -151,13 +151,13 @@ namespace EvdaRo
                                         // Title1 to Title3, and any other value for the user
                                         // property named by NumberField.
                                         if (RDS.Default.UseFieldType == 1)
-                                            this._DE.Current.Name = t.NewNumber.ToString();
+                                            this._DE.Current.Name = info.NewNumber.ToString();
                                         else if (RDS.Default.UseFieldType == 2)
-                                            this._DE.Current.Title1 = t.NewNumber.ToString();
+                                            this._DE.Current.Title1 = info.NewNumber.ToString();
                                         else if (RDS.Default.UseFieldType == 3)
-                                            this._DE.Current.Title2 = t.NewNumber.ToString();
+                                            this._DE.Current.Title2 = info.NewNumber.ToString();
                                         else if (RDS.Default.UseFieldType == 4)
-                                            this._DE.Current.Title3 = t.NewNumber.ToString();
+                                            this._DE.Current.Title3 = info.NewNumber.ToString();
                                         else
                                         {
                                             // The property type is unknown, so string, then int,
@@ -165,10 +165,10 @@ namespace EvdaRo
                                             // non-numeric text, and this exception is not caught
                                             // by the try/catch inside Setup, because the delegate
                                             // runs later.
-                                            if (!(this._DE.Current as DatabaseObject).SetUserProperty(RDS.Default.NumberField, t.NewNumber.ToString()))
+                                            if (!(this._DE.Current as DatabaseObject).SetUserProperty(RDS.Default.NumberField, info.NewNumber.ToString()))
                                             {
-                                                if (!(this._DE.Current as DatabaseObject).SetUserProperty(RDS.Default.NumberField, Convert.ToInt32(t.NewNumber)))
-                                                    (this._DE.Current as DatabaseObject).SetUserProperty(RDS.Default.NumberField, Convert.ToDouble(t.NewNumber));
+                                                if (!(this._DE.Current as DatabaseObject).SetUserProperty(RDS.Default.NumberField, Convert.ToInt32(info.NewNumber)))
+                                                    (this._DE.Current as DatabaseObject).SetUserProperty(RDS.Default.NumberField, Convert.ToDouble(info.NewNumber));
                                             }
                                         }
 

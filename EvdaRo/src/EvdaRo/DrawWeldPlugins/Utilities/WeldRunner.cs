@@ -564,21 +564,21 @@ namespace EvdaRo.DrawWeldPlugins.Utilities
 					for (int i = 0; i < Count; i++)
 					{
 						Tekla.Structures.Geometry3d.Point Point = new Tekla.Structures.Geometry3d.Point();
-						double X;
-						X = direction == 1 ? Angle1 - i*2*Math.PI/Count : Angle1 + i*2*Math.PI/Count;
-						Point.X = centre.X + Radius * Math.Cos(X);
-						Point.Y = centre.Y + Radius * Math.Sin(X); 
+						double angle;
+						angle = direction == 1 ? Angle1 - i*2*Math.PI/Count : Angle1 + i*2*Math.PI/Count;
+						Point.X = centre.X + Radius * Math.Cos(angle);
+						Point.Y = centre.Y + Radius * Math.Sin(angle); 
 						if (direction == 1 ){
-							if (X < Angle2){
+							if (angle < Angle2){
 								break;
 							}
 						} else {
-							if (X > Angle2){
+							if (angle > Angle2){
 								break;
 							}
 						}
 						Tekla.Structures.Drawing.Symbol Sym = new Tekla.Structures.Drawing.Symbol(_ViewBase, Point, GetSymbolInfo());
-						Sym.Attributes.Angle = X*180/Math.PI + 90 - GetAngleCoef();
+						Sym.Attributes.Angle = angle*180/Math.PI + 90 - GetAngleCoef();
 						Sym.Attributes.Height = Properties.Height*GetCorrectHeightCoef();
 						_Symbols.Add(Sym);
 					}
@@ -728,9 +728,9 @@ namespace EvdaRo.DrawWeldPlugins.Utilities
 		/// Вставить отметку
 		/// </summary>
 		/// <param name="text">Текст отметки</param>
-		/// <param name="type">Выделить отметку в рамку</param>
+		/// <param name="framed">Выделить отметку в рамку</param>
 		/// <param name="height">Высота шрифта</param>
-		public void InsertText(string text, bool type, double height){
+		public void InsertText(string text, bool framed, double height){
 			bool Result = true;
 			// Text marks are placed one after another until a pick returns no point or fails.
 			while (Result){
@@ -741,7 +741,7 @@ namespace EvdaRo.DrawWeldPlugins.Utilities
 						Picker3D.PickPoint("Укажите положение", out point, out _ViewBase);
 						if (point != null){
 							Tekla.Structures.Drawing.Text Text = new Tekla.Structures.Drawing.Text(_ViewBase, point, text);
-							if (type){
+							if (framed){
 								Text.Attributes.Frame = new Tekla.Structures.Drawing.Frame(Tekla.Structures.Drawing.FrameTypes.Rectangular, Tekla.Structures.Drawing.DrawingColors.Black);
 							}
 							Text.Attributes.Font.Height = height;
