@@ -20,6 +20,7 @@ namespace Tests.Welds
             var runner = new WeldRunner(WeldAction.waT1V1, Model.Props(WeldLineType.wltLine));
             Assert.Equal(Enumerable.Range(1, 9).Select(i => 10.5 * i + " 0"), runner.GetSymPoints(new Point(0, 0), new Point(105, 0)).Select(Xy));
             Assert.Empty(runner.GetSymPoints(new Point(0, 0), new Point(15, 0)));
+            Assert.Empty(runner.GetSymPoints(new Point(0, 0), new Point(5, 0)));
             Assert.Equal(new[] { "0 -20", "0 -10" }, runner.GetSymPoints(new Point(0, 0), new Point(0, -30)).Select(Xy));
             Assert.Equal(new[] { "6 32", "12 24", "18 16", "24 8" }, runner.GetSymPoints(new Point(0, 40), new Point(30, 0)).Select(Xy));
 

@@ -313,7 +313,7 @@ namespace EvdaRo.DrawWeldPlugins.Utilities
 		public List<Tekla.Structures.Geometry3d.Point> GetSymPoints(Tekla.Structures.Geometry3d.Point bp, Tekla.Structures.Geometry3d.Point ep){
 			int Count = this.GetCount(bp, ep);
 			double Length = this.GetLineLength(bp, ep);
-			List<Tekla.Structures.Geometry3d.Point> Points = new List<Tekla.Structures.Geometry3d.Point>(Count);
+			List<Tekla.Structures.Geometry3d.Point> Points = new List<Tekla.Structures.Geometry3d.Point>();
 			short LineType = 0; //0 - Наклонная, 1 - Горизонтальная, 2 - вертикальная
 			if (bp.Y == ep.Y) LineType = 1; else
 				if (bp.X == ep.X) LineType = 2;
