@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-
 using Tekla.Structures.Drawing;
 using TSM = Tekla.Structures.Model;
 
